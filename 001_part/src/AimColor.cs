@@ -1,0 +1,49 @@
+using UnityEngine;
+
+// Этот скрипт меняет цвет прицела при наведении
+
+[System.Serializable]
+public class AimColor : MonoBehaviour 
+{
+	
+public virtual void Start () 
+{
+		
+		
+}
+
+public virtual void Update()
+{
+		
+// The camera is looked up by tag every frame; without a MainCamera-tagged object this throws.
+var cam = GameObject.FindGameObjectWithTag("MainCamera").camera;
+
+		
+// Ray through the centre of the view; if nothing is hit or no tag matches, the crosshair keeps its
+// last colour.
+var Ray = cam.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
+RaycastHit Enemy;
+if (Physics.Raycast(Ray, out Enemy))
+	if (Enemy.transform.gameObject.tag == "Object") ShowObjectAim ();
+	else if(Enemy.transform.gameObject.tag == "Enemy") ShowEnemyAim();
+	else if(Enemy.transform.gameObject.tag == null) ShowNeutralAim();
+	
+}
+
+
+public virtual void ShowObjectAim () 
+{
+transform.guiTexture.color = Color.green;
+}
+
+public virtual void ShowEnemyAim ()
+{
+		transform.guiTexture.color = Color.red;
+}
+
+public virtual void ShowNeutralAim ()
+{
+		transform.guiTexture.color = Color.white;
+}
+
+}

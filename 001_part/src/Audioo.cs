@@ -1,0 +1,52 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Audioo : MonoBehaviour {
+    
+    public GUITexture touchButton;
+    public string textFieldString = "";
+    
+    public virtual void Start ()  {
+    }
+    
+    public virtual void Update ()  {
+        // Aiming at objects is handled only while Setincar.incar is false.
+        if (!Setincar.incar)
+            {
+                Camera cmr = GameObject.FindGameObjectWithTag("MainCamera").camera;
+                GameObject player = GameObject.FindGameObjectWithTag("Player");
+                if (Input.touchCount > 0)
+                    {
+                        var touch = Input.touches[0];
+                        // Only the first touch counts, and only on the frame it begins over the
+                        // button.
+                        if ((touch.phase == TouchPhase.Began) && touchButton.HitTest(touch.position))
+                            {
+                                // The ray goes through the centre of the screen, so the target is
+                                // whatever the camera faces.
+                                Ray ray1 = cmr.ViewportPointToRay(new Vector3((float)0.5, (float)0.5, 0));
+                                var hit1 = new RaycastHit();
+                                if (Physics.Raycast(ray1, out hit1))
+                                    {
+                                        if (hit1.transform.gameObject.tag == "Object")
+                                            {
+                                                hit1.transform.gameObject.AddComponent("Audio_Obj");
+                                                Audio_Obj textureString2 = (Audio_Obj)hit1.transform.GetComponent("Audio_Obj");
+                                                // This is set before the new component's Start runs,
+                                                // and Start reads the name.
+                                                textureString2.textFieldString1 = textFieldString;
+                                                player.audio.Play();
+                                            }
+                                    }
+                            }
+                    }
+            }
+    }
+    
+    public virtual void OnGUI ()  {
+        GUI.skin = (GUISkin)Resources.Load("GUISkin");
+        // Sizes scale with screen height. At 1080 px the field sits at 43,216 and is 135 wide and
+        // 90 tall.
+        textFieldString = GUI.TextField(new Rect(((float)(Screen.height / 25)), ((float)(Screen.height / 5)), ((float)(Screen.height / 8)), ((float)(Screen.height / 12))), textFieldString);
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The sliders hold the colour; it is copied onto Sun's light only when knopka is touched.
+/// </summary>
+[Serializable]
+public class ColorSun : MonoBehaviour
+{
+	public GUITexture knopka;
+
+	public float Red;
+
+	public float Green;
+
+	public float Blue;
+
+	public GameObject Sun;
+
+	public float x;
+
+	public float x2;
+
+	public float x3;
+
+	public float x4;
+
+	public float x5;
+
+	private Transform held;
+
+	/// <summary>
+	/// x, x3 and x4 divide screen height and width to place and size the labels and sliders; x2 and
+	/// x5 are not read here.
+	/// </summary>
+	public ColorSun()
+	{
+		x = 7f;
+		x2 = 5.5f;
+		x3 = 2f;
+		x4 = 21f;
+	}
+
+	public virtual void Update()
+	{
+		if (Input.touchCount <= 0)
+		{
+			return;
+		}
+		Touch touch = Input.touches[0];
+		if (touch.phase != TouchPhase.Began || !knopka.HitTest(touch.position))
+		{
+			return;
+		}
+		// Color is a struct, so each channel is read, changed and written back; the light keeps
+		// its old alpha.
+		Color color = Sun.light.color;
+		color.r = Red;
+		Sun.light.color = color;
+		color = Sun.light.color;
+		color.g = Green;
+		Sun.light.color = color;
+		color = Sun.light.color;
+		color.b = Blue;
+		Sun.light.color = color;
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.skin = (GUISkin)Resources.Load("GUISkin");
+		GUI.Label(new Rect((float)(Screen.height / 27), (float)(Screen.width / 8), (float)Screen.height / x3, (float)Screen.width / x4), "Red");
+		GUI.Label(new Rect((float)(Screen.height / 27), (float)Screen.width / 5.5f, (float)Screen.height / x3, (float)Screen.width / x4), "Green");
+		GUI.Label(new Rect((float)(Screen.height / 27), (float)Screen.width / 4.2f, (float)Screen.height / x3, (float)Screen.width / x4), "Blue");
+		// Each slider returns the clamped 0 to 1 value, which stays stored until the next touch
+		// applies it.
+		Red = GUI.HorizontalSlider(new Rect((float)Screen.height / x, (float)Screen.width / 7.5f, (float)Screen.height / x3, (float)Screen.width / x4), Red, 0f, 1f);
+		Green = GUI.HorizontalSlider(new Rect((float)Screen.height / x, (float)Screen.width / 5.2f, (float)Screen.height / x3, (float)Screen.width / x4), Green, 0f, 1f);
+		Blue = GUI.HorizontalSlider(new Rect((float)Screen.height / x, (float)(Screen.width / 4), (float)Screen.height / x3, (float)Screen.width / x4), Blue, 0f, 1f);
+	}
+}

@@ -1,0 +1,216 @@
+using UnityEngine;
+
+/// <summary>
+/// Keypad editor for a pair of emission values, applied to the particle emitter hit at the centre
+/// of the view. Text in x goes to maxEmission and text in y goes to minEmission.
+/// </summary>
+[System.Serializable] public class Emission : UnityEngine.MonoBehaviour {
+		public string x = "50";
+		public string y = "50";
+		public string z = "";
+		
+		/// <summary>
+		/// Exactly one of xx and yy should be true. That field is the one the keypad appends to.
+		/// Both being true would send every digit to both fields.
+		/// </summary>
+		public bool xx = true;
+		public bool yy;
+		public bool zz;
+		
+		/// <summary>
+		/// The keypad button width and height are Screen.height / x3 and Screen.width / x4. For
+		/// example, a 720 by 1280 screen gives 57.6 by about 61 pixels.
+		/// </summary>
+		public float x3 = 12.5f;
+		public float x4 = 21;
+		
+		public GUITexture knopka;
+		
+		/// <summary>
+		/// This runs several times per frame, once per GUI event, so the skin reload and the layout
+		/// below repeat on each pass.
+		/// </summary>
+		public virtual void OnGUI ()
+	{
+		GUI.skin = (GUISkin)Resources.Load("GUISkin");
+		// The text field shows the value and also allows direct editing. Its return value
+		// overwrites x on every pass.
+		x = GUI.TextField(new Rect(Screen.height / 25,Screen.height / 5, Screen.height / 8, Screen.height / 12), x);
+        	if(GUI.Button(new Rect(Screen.height / 6,Screen.height / 5, Screen.height / 7, Screen.height / 12), "Min"))
+            	{
+				    xx = true;
+				    yy = false;
+			}
+			
+		y = GUI.TextField(new Rect(Screen.height / 25,Screen.height / 3.3f, Screen.height / 8, Screen.height / 12),y);
+        	if(GUI.Button(new Rect(Screen.height / 6,Screen.height / 3.3f, Screen.height / 7, Screen.height / 12), "Max"))
+            	{
+				    xx = false;
+				    yy = true;
+			}
+		
+		// Digits are appended as text with no validation. Repeated dots such as "1..2" can only
+		// fail later, at parse time.
+		if(GUI.Button(new Rect(Screen.height / 2.3f,Screen.width / 34, Screen.height / 12.5f, Screen.width / 21), "1"))
+            	{
+            		if (xx)
+            			x = x + "1";
+            		if (yy)
+            			y = y + "1";
+            		if (zz)
+            			z = z + "1";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 1.85f,Screen.width / 34, Screen.height / x3, Screen.width / x4), "2"))
+            	{
+            		if (xx)
+            			x = x + "2";
+            		if (yy)
+            			y = y + "2";
+            		if (zz)
+            			z = z + "2";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 1.55f,Screen.width / 34, Screen.height / x3, Screen.width / x4), "3"))
+            	{
+            		if (xx)
+            			x = x + "3";
+            		if (yy)
+            			y = y + "3";
+            		if (zz)
+            			z = z + "3";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 2.3f,Screen.width / 11, Screen.height / x3, Screen.width / x4), "4"))
+            	{
+            		if (xx)
+            			x = x + "4";
+            		if (yy)
+            			y = y + "4";
+            		if (zz)
+            			z = z + "4";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 1.85f,Screen.width / 11, Screen.height / x3, Screen.width / x4), "5"))
+            	{
+            		if (xx)
+            			x = x + "5";
+            		if (yy)
+            			y = y + "5";
+            		if (zz)
+            			z = z + "5";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 1.55f,Screen.width / 11, Screen.height / x3, Screen.width / x4), "6"))
+            	{
+            		if (xx)
+            			x = x + "6";
+            		if (yy)
+            			y = y + "6";
+            		if (zz)
+            			z = z + "6";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 2.3f,Screen.width / 6.5f, Screen.height / x3, Screen.width / x4), "7"))
+            	{
+            		if (xx)
+            			x = x + "7";
+            		if (yy)
+            			y = y + "7";
+            		if (zz)
+            			z = z + "7";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 1.85f,Screen.width / 6.5f, Screen.height / x3, Screen.width / x4), "8"))
+            	{
+            		if (xx)
+            			x = x + "8";
+            		if (yy)
+            			y = y + "8";
+            		if (zz)
+            			z = z + "8";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 1.55f,Screen.width / 6.5f, Screen.height / x3, Screen.width / x4), "9"))
+            	{
+            		if (xx)
+            			x = x + "9";
+            		if (yy)
+            			y = y + "9";
+            		if (zz)
+            			z = z + "9";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 2.3f,Screen.width / 4.5f, Screen.height / x3, Screen.width / x4), "."))
+            	{
+            		if (xx)
+            			x = x + ".";
+            		if (yy)
+            			y = y + ".";
+            		if (zz)
+            			z = z + ".";
+            	}
+            	
+            	if(GUI.Button(new Rect(Screen.height / 1.85f,Screen.width / 4.5f, Screen.height / x3, Screen.width / x4), "0"))
+            	{
+            		if (xx)
+            			x = x + "0";
+            		if (yy)
+            			y = y + "0";
+            		if (zz)
+            			z = z + "0";
+            	}
+            	
+            	// The length check keeps Substring from being called with a negative length on an
+            	// empty string.
+            	if(GUI.Button(new Rect(Screen.height / 1.55f,Screen.width / 4.5f, Screen.height / x3, Screen.width / x4), "Del"))
+            	{
+            		if (xx && x.Length > 0)
+            			x = x.Substring(0,x.Length-1);
+            		if (yy && y.Length > 0)
+            			y = y.Substring(0,y.Length-1);
+            		if (zz && z.Length > 0)
+            			z = z.Substring(0,z.Length-1);
+            	}
+		
+	}
+	
+	/// <summary>
+	/// This only acts on the first touch and only in the frame it began. Holding a finger down
+	/// applies the values once.
+	/// </summary>
+	public virtual void Update ()
+{
+	Camera camera=GameObject.FindGameObjectWithTag("MainCamera").camera;
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+if (Input.touchCount > 0)
+{
+	Touch touch=Input.touches[0];
+	if (touch.phase==TouchPhase.Began)
+		{
+		// HitTest takes screen pixels, and touch.position is already in screen pixels, so no
+		// conversion is needed.
+		if (knopka.HitTest(touch.position))
+		{
+	   		    RaycastHit hit=new RaycastHit();
+			    // Viewport (0.5, 0.5) is the centre of the view, whatever the resolution.
+			    Ray ray=camera.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
+                
+    			    if (Physics.Raycast(ray,out hit))
+                {
+// Only objects tagged "ParticleSys" are changed. A hit on anything else leaves the values
+// unapplied.
+if (hit.transform.gameObject.tag == "ParticleSys")
+{
+    // float.Parse throws on empty or malformed text, such as after Del clears a field. The
+    // exception then aborts this Update before either value is written.
+    float xxx = float.Parse(x);
+    float xxxx = float.Parse(y);
+                hit.transform.particleEmitter.maxEmission = xxx;
+                hit.transform.particleEmitter.minEmission = xxxx;
+    }
+     }
+		}}
+}
+		}
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Look_me : MonoBehaviour
+{
+
+	public GUITexture knopka;
+		
+	void Start(){
+    }
+
+	/// <summary>
+	/// A tap on knopka sets look_me on the centred object's transform_obj and plays the Player
+	/// object's sound.
+	/// </summary>
+	void Update () {
+		Camera c = GameObject.FindGameObjectWithTag ("MainCamera").camera;
+        GameObject obj2 = GameObject.FindGameObjectWithTag("Player");
+		
+		if (Input.touchCount > 0) {
+			Touch newWaypointTouch = Input.touches [0];
+				if (newWaypointTouch.phase == TouchPhase.Began && knopka.HitTest (newWaypointTouch.position)) {
+				Ray r = c.ViewportPointToRay (new Vector3 (0.5F, 0.5F, 0));
+				RaycastHit hit;
+				if (Physics.Raycast (r, out hit)) {
+					if (hit.transform.gameObject.tag == "Object") {
+						// This assumes every object tagged "Object" has a transform_obj component.
+						transform_obj x = (transform_obj)hit.transform.GetComponent ("transform_obj");
+						x.look_me = true;
+                        obj2.audio.Play ();
+					}
+				}
+			}
+			
+		}
+}
+}
