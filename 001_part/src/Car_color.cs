@@ -29,7 +29,7 @@ public class Car_color : MonoBehaviour
 	
 	 	if (Input.touchCount > 0)
  {
- Touch touch = Input.touches[0];
+ UnityEngine.Touch touch = Input.touches[0];
  if(touch.phase == TouchPhase.Began)
  {
  // Only a fresh first touch on the button applies the colour, using the slider values current at

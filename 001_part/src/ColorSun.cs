@@ -47,7 +47,7 @@ public class ColorSun : MonoBehaviour
 		{
 			return;
 		}
-		Touch touch = Input.touches[0];
+		UnityEngine.Touch touch = Input.touches[0];
 		if (touch.phase != TouchPhase.Began || !knopka.HitTest(touch.position))
 		{
 			return;

@@ -26,7 +26,7 @@ public class Colors : MonoBehaviour
         Camera camera = GameObject.FindGameObjectWithTag("MainCamera").camera;
         if (Input.touchCount > 0)
         {
-            Touch touch = Input.touches[0];
+            UnityEngine.Touch touch = Input.touches[0];
             if (touch.phase == TouchPhase.Began && knopka.HitTest(touch.position))
             {
                 // Viewport (0.5, 0.5) aims the ray through the exact centre of the screen,

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Option = Optionss;
 
 //Скрипт для передвижения кнопки с помощью пальца
 

@@ -185,7 +185,7 @@ using UnityEngine;
 		GameObject player = GameObject.FindGameObjectWithTag("Player");
 if (Input.touchCount > 0)
 {
-	Touch touch=Input.touches[0];
+	UnityEngine.Touch touch=Input.touches[0];
 	if (touch.phase==TouchPhase.Began)
 		{
 		// HitTest takes screen pixels, and touch.position is already in screen pixels, so no

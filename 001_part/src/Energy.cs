@@ -180,7 +180,7 @@ using UnityEngine;
 		GameObject player = GameObject.FindGameObjectWithTag("Player");
 if (Input.touchCount > 0)
 {
-	Touch touch=Input.touches[0];
+	UnityEngine.Touch touch=Input.touches[0];
 	if (touch.phase==TouchPhase.Began)
 		{
 		if (knopka.HitTest(touch.position))

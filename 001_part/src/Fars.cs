@@ -31,7 +31,7 @@ void Start () {
 	
  	if (Input.touchCount > 0)
  {
- Touch touch = Input.touches[0];
+ UnityEngine.Touch touch = Input.touches[0];
  if(touch.phase == TouchPhase.Began)
  {
  // No raycast here: the value goes straight to the shared script, whatever is on screen.

@@ -31,7 +31,7 @@ public class Field : MonoBehaviour
 	
  	if (Input.touchCount > 0)
  {
- Touch touch = Input.touches[0];
+ UnityEngine.Touch touch = Input.touches[0];
  if(touch.phase == TouchPhase.Began)
  {
  // The value goes to the shared script directly, with no dependence on the centre object.

@@ -21,10 +21,10 @@ public class FireButton : MonoBehaviour {
 		NotificationCenter.DefaultCenter().PostNotification(this,"ActiveWeapon");
 		for (int i = 0; i < Input.touchCount; i++) 
 		{
-			Touch t = Input.GetTouch(i);
+			UnityEngine.Touch t = Input.GetTouch(i);
 			
 	
-			Touch aaa = Input.GetTouch(i);
+			UnityEngine.Touch aaa = Input.GetTouch(i);
 			
 			// Rifle fires on every dragged-touch frame over the button; shotgun fires only when a
 			// touch begins.

@@ -22,7 +22,7 @@ public class FogColor : MonoBehaviour {
 	
 		Camera cam = GameObject.FindGameObjectWithTag("MainCamera").camera;	
 		if(Input.touchCount>0){	
-			Touch touch = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			
 			if (touch.phase==TouchPhase.Began && knopka.HitTest(touch.position)){	
 				// Copied from the current fog so its alpha is kept.

@@ -23,7 +23,7 @@ public class FogDensity : MonoBehaviour {
 	
 		Camera cam = GameObject.FindGameObjectWithTag("MainCamera").camera;	
 		if(Input.touchCount>0){	
-			Touch touch = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			
 			if (touch.phase==TouchPhase.Began && knopka.HitTest(touch.position)){	
 				RenderSettings.fogDensity=Red;

@@ -51,7 +51,7 @@ public class GameObjects : MonoBehaviour
 		{
 			int i = Input.touchCount;
 			for (int m = 0; m < i; m ++) {
-				Touch myTouch = Input.GetTouch(m);
+				UnityEngine.Touch myTouch = Input.GetTouch(m);
 				if(myTouch.phase == TouchPhase.Began && menu == false && Knopka.HitTest(myTouch.position))
 					menu = true;
 			}

@@ -26,7 +26,7 @@ public class Game_time : MonoBehaviour
         General_Function generalFunction = (General_Function)gameObject.GetComponent("General_Function");
         if (Input.touchCount > 0)
         {
-            Touch touch = Input.touches[0];
+            UnityEngine.Touch touch = Input.touches[0];
             if (touch.phase == TouchPhase.Began && knopka.HitTest(touch.position))
             {
                 // float.Parse throws on an empty string, a lone "." or a second "." typed on the

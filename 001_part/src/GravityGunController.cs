@@ -106,7 +106,7 @@ public class GravityGunController : MonoBehaviour
               int count = Input.touchCount;
  	          for (int i = 0; i < count; i++)
               { 
-              Touch touch = Input.GetTouch (i);
+              UnityEngine.Touch touch = Input.GetTouch (i);
               // Every touch is checked, so the shoot button works while another finger is on the
               // joystick. A press dims the button to alpha 0.1. Any ending touch, not only this
               // one, restores alpha 0.5.
@@ -150,7 +150,7 @@ public class GravityGunController : MonoBehaviour
               // Only the first touch is tested against the grab key.
               if(Input.touchCount > 0)
                {	 	
-    		   Touch touch = Input.touches[0];
+    		   UnityEngine.Touch touch = Input.touches[0];
               
 			   if(touch.phase == TouchPhase.Began && key.HitTest(touch.position ))          
                    {

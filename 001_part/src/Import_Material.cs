@@ -20,7 +20,7 @@ public class Import_Material : MonoBehaviour
         GameObject gameObject = GameObject.FindGameObjectWithTag("Player");
         if (Input.touchCount > 0)
         {
-            Touch touch = Input.touches[0];
+            UnityEngine.Touch touch = Input.touches[0];
             if (touch.phase == TouchPhase.Began && knopka.HitTest(touch.position))
             {
                 Ray ray = camera.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));

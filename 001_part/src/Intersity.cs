@@ -39,7 +39,7 @@ public class Intersity : MonoBehaviour
 		{
 			return;
 		}
-		Touch touch = Input.touches[0];
+		UnityEngine.Touch touch = Input.touches[0];
 		if (touch.phase == TouchPhase.Began && knopka.HitTest(touch.position))
 		{
 			// The field named Red holds intensity here, not a colour channel.

@@ -23,7 +23,7 @@ public class Jump : MonoBehaviour {
 		
 		if (Input.touchCount > 0)
 		{
-			Touch touchers = Input.touches[0];
+			UnityEngine.Touch touchers = Input.touches[0];
 			// Only the first touch, and only on the frame it starts, so holding a finger on knopka
 			// applies the value once.
 			if (touchers.phase == TouchPhase.Began)

@@ -18,7 +18,7 @@ public class JumpButtonController : MonoBehaviour
     GameObject player = GameObject.FindGameObjectWithTag ("Player");
     int touchCount = Input.touchCount;
     for(int i = 0; i<touchCount; i++) {
-      Touch touch = Input.GetTouch(i);
+      UnityEngine.Touch touch = Input.GetTouch(i);
       Color tmp;
       if(touch.phase == TouchPhase.Began && jumpButton.HitTest(touch.position)) {
         if (jumpEnabled)

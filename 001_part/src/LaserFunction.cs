@@ -26,7 +26,7 @@ public class LaserFunction : MonoBehaviour
 	{
 		if (Input.touchCount > 0)
 		{
-			Touch touch = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			if (touch.phase == TouchPhase.Began && knopka.HitTest(touch.position))
 			{
 				Rigidbody shot = (Rigidbody)Instantiate(laser, transform.position, transform.rotation);

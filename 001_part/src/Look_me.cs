@@ -18,7 +18,7 @@ public class Look_me : MonoBehaviour
         GameObject obj2 = GameObject.FindGameObjectWithTag("Player");
 		
 		if (Input.touchCount > 0) {
-			Touch newWaypointTouch = Input.touches [0];
+			UnityEngine.Touch newWaypointTouch = Input.touches [0];
 				if (newWaypointTouch.phase == TouchPhase.Began && knopka.HitTest (newWaypointTouch.position)) {
 				Ray r = c.ViewportPointToRay (new Vector3 (0.5F, 0.5F, 0));
 				RaycastHit hit;

@@ -21,7 +21,7 @@ public class Loop : MonoBehaviour
 	
  	if (Input.touchCount > 0)
  {
- Touch touch = Input.touches[0];
+ UnityEngine.Touch touch = Input.touches[0];
  if(touch.phase == TouchPhase.Began)
  {
  if(knopka.HitTest(touch.position))

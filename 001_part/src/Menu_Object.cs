@@ -20,7 +20,7 @@ public class Menu_Object : MonoBehaviour {
 	{
 		int i = Input.touchCount;
 		for (int m = 0; m < i; m ++) {
-			Touch myTouch = Input.GetTouch(m);
+			UnityEngine.Touch myTouch = Input.GetTouch(m);
 			// Pressing knopka dims it to alpha 0.1 and opens the window. When any touch ends, the
 			// alpha goes back to 0.5, even a touch that started somewhere else.
 			if(myTouch.phase == TouchPhase.Began && knopka.HitTest(myTouch.position))

@@ -104,7 +104,7 @@ public class ONOFF : MonoBehaviour
     // Only the first touch is checked for the fun button here. This list leaves Ornam enabled,
     // unlike the Carr list above.
     if (Input.touchCount > 0) {
-      Touch touch = Input.touches[0];
+      UnityEngine.Touch touch = Input.touches[0];
       if (touch.phase == TouchPhase.Began && funButton.HitTest(touch.position)) {
         isTrigger.enabled = false;
         Audioo.enabled = false;
@@ -147,7 +147,7 @@ public class ONOFF : MonoBehaviour
     int touchCount = Input.touchCount;
     // Every touch is checked, so the game button works as a second finger.
     for (int j = 0; j < touchCount; j++) {
-      Touch first = Input.GetTouch(j);
+      UnityEngine.Touch first = Input.GetTouch(j);
       if (first.phase == TouchPhase.Began && knopka_game.HitTest(first.position)) {
         // A GUITexture's transform position is in viewport units from 0 to 1, so y = 0.6 puts the
         // button on screen.
@@ -160,7 +160,7 @@ public class ONOFF : MonoBehaviour
     }
     int Count = Input.touchCount;
     for (int u = 0; u < Count; u++) {
-      Touch tyt = Input.GetTouch(u);
+      UnityEngine.Touch tyt = Input.GetTouch(u);
       if (tyt.phase == TouchPhase.Began && funButton.HitTest(tyt.position)) {
         float wqw = 0.6f;
         Vector3 posit = funButton.transform.position;

@@ -38,7 +38,7 @@ public class OrbitCamera : MonoBehaviour {
                {
 		        if(Input.GetTouch(0).phase == TouchPhase.Moved)
 		        {
-		   		Touch touch = Input.GetTouch(0);	
+		   		UnityEngine.Touch touch = Input.GetTouch(0);	
 		        // Only a one-finger drag turns the camera. A 10-pixel drag with xSpeed 125 turns
 		        // 10 * 125 * 0.02 = 25 degrees.
 		        x += touch.deltaPosition.x * xSpeed * 0.02f;

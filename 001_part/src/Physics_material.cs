@@ -24,7 +24,7 @@ public static int nomer = 1;
 
 		if(Input.touchCount>0)
 		{
-			Touch touch = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			if (touch.phase == TouchPhase.Began)
 			{		
 				// Only a touch that starts on this button counts; the target is whatever lies

@@ -16,7 +16,7 @@ public class Rigidbodysscript : MonoBehaviour
     Camera cam = GameObject.FindGameObjectWithTag("MainCamera").camera;
     GameObject playerGO = GameObject.FindGameObjectWithTag("Player") ;
     if (Input.touchCount > 0) {
-      Touch touch = Input.touches[0];
+      UnityEngine.Touch touch = Input.touches[0];
       if (touch.phase == TouchPhase.Began && pickButton.HitTest(touch.position))
       {
         // Viewport point (0.5, 0.5) is the screen centre, so the ray follows the view centre, not

@@ -41,7 +41,7 @@ public virtual void Start ()
 
 		if(Input.touchCount>0)
 		{
-			Touch touch = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			if (touch.phase == TouchPhase.Began)
 			{		
 				if (knopka.HitTest (touch.position))

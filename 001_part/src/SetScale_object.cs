@@ -125,7 +125,7 @@ public class SetScale_object : MonoBehaviour
 		
 		Camera cam = GameObject.FindGameObjectWithTag ("MainCamera").camera;
 		if (Input.touchCount > 0) {
-			Touch touch = Input.touches [0];
+			UnityEngine.Touch touch = Input.touches [0];
 			if (touch.phase == TouchPhase.Began && shotButton.HitTest (touch.position)) {
 				// The ray starts at the viewport centre (0.5, 0.5), so the object aimed at is the
 				// one under the middle of the screen, not the one touched.

@@ -26,7 +26,7 @@ public class Set_Scal : MonoBehaviour
 						
 						if(Input.touchCount>0)
 				{
-						Touch touch = Input.touches[0];
+						UnityEngine.Touch touch = Input.touches[0];
 						if (touch.phase == TouchPhase.Began)
 						{		
 						if  (elo.HitTest (touch.position))

@@ -97,7 +97,7 @@ public class Setincar : MonoBehaviour
   void Update  (){
     // Default value so the exit check below compiles when there are no touches. That check tests
     // touchCount first.
-    Touch touch = default(Touch);
+    UnityEngine.Touch touch = default(UnityEngine.Touch);
     if (Input.touchCount > 0) {
       touch = Input.touches[0];
       if (touch.phase == TouchPhase.Began && enterButton.HitTest(touch.position)){

@@ -19,7 +19,7 @@ public class ShootTerrain : MonoBehaviour {
 	public void Update () {
 		Camera cam = GameObject.FindGameObjectWithTag("MainCamera").camera;	
 		if(Input.touchCount>0){	
-			Touch touch = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			
 			if (touch.phase==TouchPhase.Began && knopka.HitTest(touch.position)){	
 				

@@ -91,7 +91,7 @@ if(GunActive == 0){
           // Only the first touch is tested against the switch button.
           if(Input.touchCount > 0)
                {	 	
-    		   Touch touch = Input.touches[0];
+    		   UnityEngine.Touch touch = Input.touches[0];
               
 			   if(touch.phase == TouchPhase.Began && SwitchButton.HitTest(touch.position ))          
                    {

@@ -23,7 +23,7 @@ public class SpeedPlayer : MonoBehaviour {
 		
 		if (Input.touchCount > 0)
 		{
-			Touch touchers = Input.touches[0];
+			UnityEngine.Touch touchers = Input.touches[0];
 			// Reacts to the first touch only when it begins, so one tap applies the value once,
 			// however long it is held.
 			if (touchers.phase == TouchPhase.Began)

@@ -263,7 +263,7 @@ public class Translates : MonoBehaviour
 		{
 			return;
 		}
-		Touch touch = Input.touches[0];
+		UnityEngine.Touch touch = Input.touches[0];
 		// Only the first touch is checked, and only on the frame it begins, so holding the button
 		// fires once.
 		if (touch.phase != TouchPhase.Began || !knopka.HitTest(touch.position))

@@ -40,7 +40,7 @@ public class Velosity : MonoBehaviour
 		{
 			return;
 		}
-		Touch touch = Input.touches[0];
+		UnityEngine.Touch touch = Input.touches[0];
 		if (touch.phase != TouchPhase.Began || !knopka.HitTest(touch.position))
 		{
 			return;

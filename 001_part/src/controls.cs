@@ -31,7 +31,7 @@ public class controls : MonoBehaviour
 
     Vector3 velo = Vector3.zero;
     for (int i=0;i<Input.touchCount;i++){
-      Touch touch = Input.GetTouch(i);
+      UnityEngine.Touch touch = Input.GetTouch(i);
       if (touch.phase == TouchPhase.Began){
         // A walk touch must begin in the bottom half and the left third. continue keeps that touch
         // from also taking the camera role.

@@ -23,7 +23,7 @@ public class isTrigger : MonoBehaviour
 		{
 			return;
 		}
-		Touch touch = Input.touches[0];
+		UnityEngine.Touch touch = Input.touches[0];
 		if (touch.phase != TouchPhase.Began || !knopka.HitTest(touch.position))
 		{
 			return;

@@ -18,7 +18,7 @@ public class ONoffc : MonoBehaviour {
 	
 	if (Input.touchCount > 0)
     {
-    Touch touch = Input.touches[0];
+    UnityEngine.Touch touch = Input.touches[0];
     if (touch.phase == TouchPhase.Began) 
     { 
     

@@ -20,7 +20,7 @@ public class Shatter : MonoBehaviour {
     Camera cam = GameObject.FindGameObjectWithTag("MainCamera").camera; 
     if (Input.touchCount > 0)
     {
-    Touch touch = Input.touches[0];
+    UnityEngine.Touch touch = Input.touches[0];
     // Only the first touch fires, and only in the frame it begins on the shot button.
     if (touch.phase == TouchPhase.Began) 
     { 
