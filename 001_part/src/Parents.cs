@@ -36,10 +36,8 @@ public virtual void Update ()
 								// A finished pair (2) resets to 0 before the checks below, so the
 								// next tap starts a new pair.
 								if(cusa==2)cusa = 0;
-								// Ono sets cusa to 1, so Ont also runs on this tap and parents the
-								// object to itself.
 								if(cusa==0)Ono ();
-								if(cusa==1)Ont ();
+								else if(cusa==1)Ont ();
 
 								
 				}
