@@ -31,9 +31,10 @@ public class Select_material : MonoBehaviour
 				// A new material is created every frame while on, so changes to names, Scale or
 				// colour show up at once.
 				Material mat = new Material (Shader.Find ("Diffuse"));
-				// If names matches no Texture2D under Resources, the result is null and the
-				// material has no texture.
-				texture  = Resources.Load (names) as Texture2D;
+				// While url holds an address the texture is loaded from it; otherwise, if names
+				// matches no Texture2D under Resources, the result is null and the material has no
+				// texture.
+				texture  = string.IsNullOrEmpty (url) ? Resources.Load (names) as Texture2D : new WWW (url).texture;
 				mat.mainTexture = texture;
 				renderer.material = mat;
 				// Scale is used on both axes, so 2 repeats the texture twice across and twice
