@@ -15,14 +15,6 @@ public class ObjectToolTests : SceneTest
         target = Target(new Vector3(0, 0, 5));
     }
 
-    static T Tool<T>() where T : MonoBehaviour
-    {
-        var tool = new GameObject(typeof(T).Name).AddComponent<T>();
-        var knopka = typeof(T).GetField("knopka");
-        if (knopka != null) knopka.SetValue(tool, Button("knopka"));
-        return tool;
-    }
-
     [Fact]
     public void ColorsTintsTheAimedObject()
     {

@@ -68,6 +68,17 @@ public abstract class SceneTest
         return c;
     }
 
+    /// <summary>A tool on its own object, with a button in its knopka field where it has one.</summary>
+    protected static Component Tool(System.Type type)
+    {
+        var tool = new GameObject(type.Name).AddComponent(type);
+        var knopka = type.GetField("knopka");
+        if (knopka != null) knopka.SetValue(tool, Button("knopka"));
+        return tool;
+    }
+    protected static T Tool<T>() where T : MonoBehaviour { return (T)Tool(typeof(T)); }
+    protected static GUITexture Knopka(Component tool) { return (GUITexture)tool.GetType().GetField("knopka").GetValue(tool); }
+
     protected static Vector2 Centre(GUITexture button)
     {
         Rect r = button.GetScreenRect();
