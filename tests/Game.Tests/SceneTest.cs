@@ -102,3 +102,11 @@ public abstract class SceneTest
         }
     }
 }
+
+/// <summary>Receives ApplyDamage messages, as an enemy would.</summary>
+public class DamageProbe : MonoBehaviour
+{
+    public int hits;
+    public float total;
+    void ApplyDamage(float damage) { hits++; total += damage; }
+}
