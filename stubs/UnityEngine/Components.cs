@@ -18,14 +18,12 @@ namespace UnityEngine
         Matrix4x4 m_Projection;
 
         public float far { get { return farClipPlane; } set { farClipPlane = value; } }
-        public float near { get { return nearClipPlane; } set { nearClipPlane = value; } }
         public float aspect { get { return m_Aspect > 0 ? m_Aspect : (float)Screen.width / Screen.height; } set { m_Aspect = value; } }
         public Matrix4x4 projectionMatrix
         {
             get { return m_CustomProjection ? m_Projection : Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane); }
             set { m_Projection = value; m_CustomProjection = true; }
         }
-        public void ResetProjectionMatrix() { m_CustomProjection = false; }
         // Camera space looks down -z.
         public Matrix4x4 worldToCameraMatrix
         {
@@ -95,7 +93,7 @@ namespace UnityEngine
             foreach (var kv in source.m_Scales) m_Scales[kv.Key] = kv.Value;
         }
         public void SetTextureScale(string propertyName, Vector2 scale) { m_Scales[propertyName] = scale; }
-        public Vector2 GetTextureScale(string propertyName) { Vector2 v; return m_Scales.TryGetValue(propertyName, out v) ? v : Vector2.one; }
+        public Vector2 GetTextureScale(string propertyName) { Vector2 v; return m_Scales.TryGetValue(propertyName, out v) ? v : new Vector2(1, 1); }
     }
 
     public class Texture : Object
@@ -108,7 +106,6 @@ namespace UnityEngine
         public Texture2D(int width, int height) { this.width = width; this.height = height; m_Pixels = new Color[width * height]; }
         public Color[] GetPixels() { return (Color[])m_Pixels.Clone(); }
         public void SetPixels(Color[] colors) { m_Pixels = (Color[])colors.Clone(); }
-        public void Apply() { }
     }
 
     public sealed class PhysicMaterial : Object
@@ -123,9 +120,7 @@ namespace UnityEngine
         public float intensity = 1f;
     }
 
-    public class GUIElement : Behaviour { }
-
-    public sealed class GUITexture : GUIElement
+    public sealed class GUITexture : Behaviour
     {
         public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
         public Rect pixelInset;
@@ -141,7 +136,7 @@ namespace UnityEngine
         public bool HitTest(Vector3 screenPosition) { return GetScreenRect().Contains(screenPosition); }
     }
 
-    public sealed class GUIText : GUIElement
+    public sealed class GUIText : Behaviour
     {
         public string text = "";
         public Vector2 pixelOffset;
@@ -220,7 +215,6 @@ namespace UnityEngine
             st.m_Start = Time.time;
             return true;
         }
-        public void Stop() { foreach (var s in m_States) s.m_Playing = false; }
         public bool isPlaying { get { return m_States.Any(s => s.Playing()); } }
         public bool IsPlaying(string name) { var s = this[name]; return s != null && s.Playing(); }
     }
@@ -231,7 +225,6 @@ namespace UnityEngine
         public float minSize = 0.1f, maxSize = 0.1f, minEnergy = 3f, maxEnergy = 3f, minEmission = 50f, maxEmission = 50f;
         public int particleCount;
         public void Emit() { particleCount += Random.Range((int)minEmission, (int)maxEmission + 1); }
-        public void Emit(int count) { particleCount += count; }
     }
     public sealed class ParticleAnimator : Component
     {
@@ -278,7 +271,6 @@ namespace UnityEngine
         public string error;
         public AudioClip audioClip;
         public Texture2D texture;
-        public bool isDone = true;
 
         public WWW(string url)
         {

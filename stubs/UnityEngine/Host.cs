@@ -180,7 +180,6 @@ namespace UnityEngine
             Advance(co);
             return co;
         }
-        internal static void StopCoroutines(MonoBehaviour owner) { s_Coroutines.RemoveAll(c => c.m_Owner == owner); }
         internal static void StopCoroutinesOfInactive() { s_Coroutines.RemoveAll(c => !c.m_Owner.gameObject.activeInHierarchy); }
 
         static void Advance(Coroutine co)
@@ -188,11 +187,10 @@ namespace UnityEngine
             bool more;
             try { more = co.m_Routine.MoveNext(); }
             catch (Exception e) { LogException(e); more = false; }
-            if (!more) { co.m_Done = true; s_Coroutines.Remove(co); return; }
+            if (!more) { s_Coroutines.Remove(co); return; }
             object cur = co.m_Routine.Current;
             co.m_ResumeFrame = Time.frameCount + 1;
             co.m_ResumeTime = cur is WaitForSeconds w ? Time.time + w.m_Seconds : 0f;
-            co.m_WaitFor = cur as Coroutine;
         }
 
         static void ResumeCoroutines()
@@ -202,7 +200,6 @@ namespace UnityEngine
                 if (!s_Coroutines.Contains(co)) continue;
                 if (co.m_Owner.m_Destroyed || !co.m_Owner.gameObject.activeInHierarchy) { s_Coroutines.Remove(co); continue; }
                 if (Time.frameCount < co.m_ResumeFrame || Time.time < co.m_ResumeTime - 1e-5f) continue;
-                if (co.m_WaitFor != null && !co.m_WaitFor.m_Done) continue;
                 Advance(co);
             }
         }
@@ -269,7 +266,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Host.Log.Add(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Log(message); }
         public static void LogError(object message) { Log(message); }
     }
 

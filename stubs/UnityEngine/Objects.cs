@@ -52,7 +52,6 @@ namespace UnityEngine
             Host.ScheduleDestroy(obj, Time.time + t);
         }
         public static void DestroyObject(Object obj) { Destroy(obj); }
-        public static void DestroyImmediate(Object obj) { Host.DestroyNow(obj); }
 
         public static Object Instantiate(Object original)
         {
@@ -85,15 +84,13 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
-        public GameObject(string name, params Type[] components)
+        public GameObject(string name)
         {
             this.name = name;
             var t = new Transform();
             t.m_GameObject = this;
             m_Components.Add(t);
             Host.Register(this);
-            foreach (var c in components) AddComponent(c);
         }
 
         public Transform transform { get { return (Transform)m_Components[0]; } }
@@ -120,7 +117,6 @@ namespace UnityEngine
             foreach (var t in transform.SelfAndDescendants()) t.m_GameObject.m_Active = state;
             if (!state) Host.StopCoroutinesOfInactive();
         }
-        public bool CompareTag(string t) { return tag == t; }
 
         public Component AddComponent(string className)
         {
@@ -243,19 +239,16 @@ namespace UnityEngine
         internal IEnumerator m_Routine;
         internal float m_ResumeTime;
         internal int m_ResumeFrame;
-        internal Coroutine m_WaitFor;
-        internal bool m_Done;
     }
 
     public class MonoBehaviour : Behaviour
     {
         internal bool m_Started;
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
-        public void StopAllCoroutines() { Host.StopCoroutines(this); }
         public static void print(object message) { Debug.Log(message); }
     }
 
-    public sealed class Transform : Component, IEnumerable
+    public sealed class Transform : Component
     {
         internal Transform m_Parent;
         internal readonly List<Transform> m_Children = new List<Transform>();
@@ -301,9 +294,6 @@ namespace UnityEngine
             }
         }
         public Transform root { get { Transform t = this; while (t.m_Parent != null) t = t.m_Parent; return t; } }
-        public int childCount { get { return m_Children.Count; } }
-        public Transform GetChild(int i) { return m_Children[i]; }
-        public IEnumerator GetEnumerator() { return m_Children.ToList().GetEnumerator(); }
         internal IEnumerable<Transform> SelfAndDescendants()
         {
             yield return this;
@@ -330,12 +320,9 @@ namespace UnityEngine
             return new Vector3(s.x == 0 ? 0 : v.x / s.x, s.y == 0 ? 0 : v.y / s.y, s.z == 0 ? 0 : v.z / s.z);
         }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
-        public void Translate(Vector3 t) { Translate(t, Space.Self); }
-        public void Translate(Vector3 t, Space relativeTo) { position += relativeTo == Space.Self ? TransformDirection(t) : t; }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
+        // Along the local axes.
+        public void Translate(float x, float y, float z) { position += TransformDirection(new Vector3(x, y, z)); }
 
         public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
         public void Rotate(Vector3 euler, Space relativeTo)

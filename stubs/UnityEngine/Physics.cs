@@ -41,8 +41,6 @@ namespace UnityEngine
         public bool convex;
     }
 
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
-
     public sealed class CharacterController : Collider
     {
         public float height = 2f, radius = 0.5f;
@@ -55,7 +53,7 @@ namespace UnityEngine
         }
 
         // Moves by motion, but not down through the top of a solid collider below.
-        public CollisionFlags Move(Vector3 motion)
+        public void Move(Vector3 motion)
         {
             Bounds b = bounds;
             float bottom = b.min.y, target = bottom + motion.y;
@@ -73,7 +71,6 @@ namespace UnityEngine
             transform.position += motion;
             isGrounded = grounded;
             velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
-            return grounded ? CollisionFlags.Below : CollisionFlags.None;
         }
 
         // Speed per second, plus gravity.
@@ -85,17 +82,13 @@ namespace UnityEngine
         }
     }
 
-    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
-
     public sealed class Rigidbody : Component
     {
         public Vector3 velocity;
         public bool useGravity = true;
-        public bool isKinematic;
         public float mass = 1f;
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public void AddForce(Vector3 force) { velocity += force / mass * Time.deltaTime; }
-        public void AddForce(Vector3 force, ForceMode mode) { AddForce(force); }
         public void AddForceAtPosition(Vector3 force, Vector3 position) { AddForce(force); }
         public void MovePosition(Vector3 p) { transform.position = p; }
     }
@@ -132,10 +125,6 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hit, float distance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
         {
             return Raycast(ray.origin, ray.direction, out hit, distance, layerMask);
-        }
-        public static RaycastHit[] RaycastAll(Ray ray, float distance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-        {
-            return RaycastAll(ray.origin, ray.direction, distance, layerMask);
         }
         public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
         {
@@ -175,7 +164,6 @@ namespace UnityEngine
             foreach (var go in Host.Scene().Where(g => g.activeInHierarchy).ToList())
                 foreach (var rb in go.m_Components.OfType<Rigidbody>().ToList())
                 {
-                    if (rb.isKinematic) continue;
                     if (rb.useGravity) rb.velocity += gravity * Time.deltaTime;
                     rb.transform.position += rb.velocity * Time.deltaTime;
                 }

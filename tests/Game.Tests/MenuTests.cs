@@ -47,6 +47,7 @@ public class MenuTests : SceneTest
     [InlineData(typeof(Rotate), "Transform", "Rotate")]
     [InlineData(typeof(Wood), "Material", "Textures", "Wood")]
     [InlineData(typeof(Set), "Material", "Scale")]
+    [InlineData(typeof(Physics_material), "Material", "Physics", "Ball")]
     [InlineData(typeof(ShootTerrain), "Terrain", "Make Crater")]
     [InlineData(typeof(FogDensity), "Terrain", "Fog", "Density")]
     public void EachPageLeadsToItsTool(Type tool, params string[] path)
@@ -59,7 +60,6 @@ public class MenuTests : SceneTest
         Host.Frame();
         Assert.Empty(GUI.Shown);
 
-        Application.platform = RuntimePlatform.Android;
         Input.Key(KeyCode.Q);
         Host.Frame();
         if (path[0] == "Transform" || path[0] == "Material") Click("Game Object");
