@@ -244,6 +244,7 @@ namespace UnityEngine
         static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
         {
             if (from is Transform) return;
+            if (from is Behaviour b) ((Behaviour)to).m_Enabled = b.m_Enabled;
             for (Type t = from.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
