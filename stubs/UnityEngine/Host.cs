@@ -134,10 +134,11 @@ namespace UnityEngine
             if (m != null) Invoke(b, m, null);
         }
 
-        // SendMessage: every component of the object with a method of that name.
+        // SendMessage: every component of the object with a method of that name; an inactive object gets none.
         internal static bool Deliver(GameObject go, string name, object value)
         {
             bool any = false;
+            if (!go.activeInHierarchy) return any;
             foreach (var c in go.m_Components.OfType<MonoBehaviour>().ToList())
             {
                 if (c.m_Destroyed) continue;

@@ -37,6 +37,18 @@ public class WeaponTests : SceneTest
         return switcher;
     }
 
+    // The switch button with the three weapon sets, as the scene holds them.
+    static Smenagun WeaponSets()
+    {
+        var switcher = Switcher(Button("Switch", 0.1f, 0.9f).gameObject);
+        switcher.gravitygun = Animated(new GameObject("Gravity gun"), "gravityDraw").gameObject;
+        switcher.gravitygun_gui = new GameObject("Gravity GUI");
+        switcher.function_gun = Animated(new GameObject("Function gun"), "FunctionDraw").gameObject;
+        switcher.function_gun_gui = new GameObject("Function GUI");
+        switcher.gun_ass = Animated(new GameObject("Assault gun"), "HS10_DRAG").gameObject;
+        return switcher;
+    }
+
     static void Post(Component sender, string name)
     {
         NotificationCenter.DefaultCenter().PostNotification(sender, name);
@@ -46,12 +58,7 @@ public class WeaponTests : SceneTest
     [Fact]
     public void SmenagunCyclesTheWeaponSets()
     {
-        var switcher = Switcher(Button("Switch").gameObject);
-        switcher.gravitygun = Animated(new GameObject("Gravity gun"), "gravityDraw").gameObject;
-        switcher.gravitygun_gui = new GameObject("Gravity GUI");
-        switcher.function_gun = Animated(new GameObject("Function gun"), "FunctionDraw").gameObject;
-        switcher.function_gun_gui = new GameObject("Function GUI");
-        switcher.gun_ass = Animated(new GameObject("Assault gun"), "HS10_DRAG").gameObject;
+        var switcher = WeaponSets();
         var sets = new[] { switcher.gravitygun, switcher.function_gun, switcher.gun_ass };
         Host.Frame();
         Assert.Equal(new[] { true, false, false }, sets.Select(s => s.activeSelf));
@@ -143,6 +150,46 @@ public class WeaponTests : SceneTest
         Assert.Equal(2, probe.fired);
         Tap(button);
         Assert.Equal(2, probe.fired);
+    }
+
+    [Fact]
+    public void AnInactiveWeaponSetDoesNotFire()
+    {
+        var fire = Button("Fire");
+        fire.gameObject.AddComponent<FireButton>();
+        var switcher = WeaponSets();
+        switcher.GunIndex = 3;
+        var rifle = new GameObject("Rifle");
+        rifle.AddComponent<AudioSource>();
+        new GameObject("Sparks").AddComponent<ParticleEmitter>().transform.parent = rifle.transform;
+        var gun = rifle.AddComponent<AssaultRifle>();
+        gun.gunAnimation = Animated(rifle, "Shoot", "Reload");
+        var shotgun = Animated(new GameObject("Shotgun"), "Fire", "reload").gameObject;
+        shotgun.AddComponent<AudioSource>();
+        shotgun.AddComponent<Shotgun>();
+        rifle.transform.parent = shotgun.transform.parent = switcher.gun_ass.transform;
+        Host.Frame();
+
+        // Two fingers on the button: one of them fires, whichever weapon flag is up that frame.
+        System.Action press = () =>
+        {
+            Input.Touch(TouchPhase.Moved, Centre(fire));
+            Input.Touch(TouchPhase.Began, Centre(fire), 1);
+            Host.Frame();
+        };
+        Input.Key(KeyCode.R);
+        Host.Frame();
+        Assert.False(switcher.gun_ass.activeInHierarchy);
+        press();
+        Input.Key(KeyCode.R);
+        Host.Frame();
+        Input.Key(KeyCode.R);
+        Host.Frame();
+        Assert.Equal(15, gun.GetBulletsLeft());
+        Assert.Equal(new[] { "", "15", "/", "20" }, GUI.Shown);
+        press();
+        Assert.Equal(14, gun.GetBulletsLeft());
+        Assert.Equal(new[] { "", "14", "/", "20" }, GUI.Shown);
     }
 
     [Fact]
