@@ -42,6 +42,7 @@ public class Ornam : MonoBehaviour
                     selectMaterial.on = true;
                     // An empty name is passed on as-is if nothing was picked from the list.
                     selectMaterial.names = textFieldString;
+                    selectMaterial.url = null;
                 }
             }
         }

@@ -55,6 +55,7 @@ public virtual void Start ()
 					 Select_material componentOfString = (Select_material)qwer.GetComponent("Select_material");
 													componentOfString.on = true;
 									 							componentOfString.names = textFieldString;;
+									 							componentOfString.url = null;
 				}
 			}
 					

@@ -1,9 +1,10 @@
 using UnityEngine;
+using System.Collections;
 
 
 /// <summary>
-/// While on is true, rebuilds this object's material from names, Scale and the xx, yy, zz colour
-/// channels.
+/// While on is true, rebuilds this object's material from names (or the texture imported from url),
+/// Scale and the xx, yy, zz colour channels.
 /// </summary>
 public class Select_material : MonoBehaviour 
 {
@@ -15,6 +16,7 @@ public class Select_material : MonoBehaviour
 	public float yy = 1;
 	public float zz = 1;
 	public string url;
+	private string requested;
 
 		
 		// Use this for initialization
@@ -31,10 +33,11 @@ public class Select_material : MonoBehaviour
 				// A new material is created every frame while on, so changes to names, Scale or
 				// colour show up at once.
 				Material mat = new Material (Shader.Find ("Diffuse"));
-				// While url holds an address the texture is loaded from it; otherwise, if names
-				// matches no Texture2D under Resources, the result is null and the material has no
-				// texture.
-				texture  = string.IsNullOrEmpty (url) ? Resources.Load (names) as Texture2D : new WWW (url).texture;
+				// Each new address in url is requested once, and its texture is kept while url holds
+				// it (the texture lists clear url); otherwise, if names matches no Texture2D under
+				// Resources, the result is null and the material has no texture.
+				if (url != requested && !string.IsNullOrEmpty (requested = url)) StartCoroutine (Import (url));
+				if (string.IsNullOrEmpty (url)) texture = Resources.Load (names) as Texture2D;
 				mat.mainTexture = texture;
 				renderer.material = mat;
 				// Scale is used on both axes, so 2 repeats the texture twice across and twice
@@ -59,4 +62,12 @@ public class Select_material : MonoBehaviour
 													renderer.material.color = mm;
 							}
 				}
+
+		// The texture is read once the download is done.
+		IEnumerator Import (string address)
+		{
+				WWW www = new WWW (address);
+				yield return www;
+				texture = www.texture;
+		}
 }

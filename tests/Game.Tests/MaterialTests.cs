@@ -79,15 +79,29 @@ public class MaterialTests : SceneTest
         File.WriteAllBytes(file, png);
         var tool = new GameObject("Import").AddComponent<Import_Material>();
         tool.knopka = Button("knopka");
+        var stone = new Texture2D(4, 4) { name = "Stone" };
+        Resources.Add("Stone", stone);
+        var list = new GameObject("List").AddComponent<Brick>();
+        list.knopka = Button("List", 0.1f);
+        list.Image = new Texture[] { stone };
         Host.Frame();
         GUI.Type(0, "file://" + file);
         Host.Frame();
-        Tap(tool.knopka, 2);
+        Tap(tool.knopka, 4);
 
         Assert.Equal("file://" + file, target.GetComponent<Select_material>().url);
         var texture = target.renderer.material.mainTexture;
         Assert.Equal("imported_wall", texture.name);
         Assert.Equal(8, texture.width);
+        Host.Frame();
+        Assert.Same(texture, target.renderer.material.mainTexture);
+
+        // The last choice wins: a list pick after the import, then the import again.
+        Click("Stone");
+        Tap(list.knopka, 2);
+        Assert.Same(stone, target.renderer.material.mainTexture);
+        Tap(tool.knopka, 4);
+        Assert.Equal("imported_wall", target.renderer.material.mainTexture.name);
         File.Delete(file);
     }
 }
