@@ -79,10 +79,18 @@ public class CarAndLayoutTests : SceneTest
         Host.Frame(30);
         Assert.False(player.activeSelf);
         Assert.True(drive.oncar);
+        drive.rigidbody.velocity = Vector3.zero;
+        drive.transform.rotation = Quaternion.Euler(0, 90, 0);
+        Input.Axis("Vertical", 1);
+        Host.Frame();
+        Assert.Equal(new Vector3(drive.speed, 0, 0), drive.rigidbody.velocity);
         Input.Key(KeyCode.F);
         Host.Frame();
         Assert.True(player.activeSelf);
         Assert.False(drive.oncar);
+        drive.rigidbody.velocity = Vector3.zero;
+        Host.Frame();
+        Assert.Equal(Vector3.zero, drive.rigidbody.velocity);
 
         Host.Frame(2);
         player.transform.position = new Vector3(30, 0, 0);
