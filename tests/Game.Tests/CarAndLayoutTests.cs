@@ -280,11 +280,11 @@ public class CarAndLayoutTests : SceneTest
         var fading = Inset("Fading", new Rect(0, 0, 10, 10));
         var touch = fading.gameObject.AddComponent<Touch>();
         touch.button = Inset("Button", new Rect(2, 0, 10, 10));
-        Host.Frame(45);
-        Assert.Equal(0.5f, fading.color.a, 4);
+        Host.Frame(18);
+        Assert.Equal(0.8f, fading.color.a, 4);
         touch.button.pixelInset = new Rect(50, 0, 10, 10);
         Host.Frame(20);
-        Assert.Equal(0.5f, fading.color.a, 4);
+        Assert.Equal(0.8f, fading.color.a, 4);
     }
 
     [Theory]

@@ -24,12 +24,14 @@ public class MenuTests : SceneTest
         var colors = Disabled<Colors>(new GameObject("Color tool"));
         colors.transform.parent = tools.transform;
         var menu = Menu(tools);
+        menu.Textures.transform.position = new Vector3(0.9f, 5f, 0);
 
         Input.Key(KeyCode.Q);
         Host.Frame();
         Assert.Contains("Game Object", GUI.Shown);
         Click("Game Object");
         Assert.Contains("Shatter", GUI.Shown);
+        Assert.Equal(5f, menu.Textures.transform.position.y);
         Click("Color");
 
         Assert.True(colors.enabled);
@@ -221,12 +223,13 @@ public class MenuTests : SceneTest
         function.isTrigger = Disabled<isTrigger>(holder);
         function.Physics_materialScript = Disabled<Physics_material>(holder);
         Host.Frame();
+        var tools = new MonoBehaviour[] { function.velocity, function.isTrigger, function.Physics_materialScript };
+        foreach (var t in tools) t.enabled = true;
 
         Tap(function.TouchButton);
         Assert.Equal(0.1f, function.TouchButton.color.a);
         Assert.False(function.control.enabled);
         Click(page);
-        var tools = new MonoBehaviour[] { function.velocity, function.isTrigger, function.Physics_materialScript };
         Assert.All(tools, t => Assert.False(t.enabled));
         Click(tool);
 
