@@ -30,17 +30,12 @@ public class WeaponTests : SceneTest
         return body;
     }
 
-    static Smenagun Switcher(GameObject holder)
-    {
-        var switcher = holder.AddComponent<Smenagun>();
-        switcher.SwitchButton = holder.GetComponent<GUITexture>() ?? holder.AddComponent<GUITexture>();
-        return switcher;
-    }
-
     // The switch button with the three weapon sets, as the scene holds them.
     static Smenagun WeaponSets()
     {
-        var switcher = Switcher(Button("Switch", 0.1f, 0.9f).gameObject);
+        var button = Button("Switch", 0.1f, 0.9f);
+        var switcher = button.gameObject.AddComponent<Smenagun>();
+        switcher.SwitchButton = button;
         switcher.gravitygun = Animated(new GameObject("Gravity gun"), "gravityDraw").gameObject;
         switcher.gravitygun_gui = new GameObject("Gravity GUI");
         switcher.function_gun = Animated(new GameObject("Function gun"), "FunctionDraw").gameObject;
