@@ -41,10 +41,8 @@ public class AssaultRifle : MonoBehaviour
         if (hitParticles)
         {
             hitParticles.emit = false;
-
-            // bulletsLeft is filled here only when a child ParticleEmitter is found.
-            bulletsLeft = bulletsPerClip;
         }
+        bulletsLeft = bulletsPerClip;
     }
   
     public void LateUpdate()

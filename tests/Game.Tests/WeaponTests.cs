@@ -222,6 +222,15 @@ public class WeaponTests : SceneTest
         Host.Frame(10);
         Assert.Equal(2, gun.GetBulletsLeft());
         Assert.Equal(9, gun.clips);
+
+        // A rifle with no hit particles under it still has a full clip.
+        var bare = new GameObject("Bare rifle");
+        bare.AddComponent<AudioSource>();
+        var plain = bare.AddComponent<AssaultRifle>();
+        plain.gunAnimation = Animated(bare, "Shoot", "Reload");
+        Host.Frame();
+        Post(plain, "Fire");
+        Assert.Equal(14, plain.GetBulletsLeft());
     }
 
     [Fact]
