@@ -110,10 +110,10 @@ public class AssaultRifle : MonoBehaviour
             if (hitParticles) {
                 ParticleEmitter hitParticleEmitter = (ParticleEmitter)Instantiate(hitParticles, hit.point, Quaternion.FromToRotation(Vector3.up, hit.normal));
 
-                hitParticles.transform.position = hit.point;
-                hitParticles.transform.rotation = Quaternion.FromToRotation(Vector3.up, hit.normal);
+                hitParticleEmitter.transform.position = hit.point;
+                hitParticleEmitter.transform.rotation = Quaternion.FromToRotation(Vector3.up, hit.normal);
 
-                hitParticles.Emit();
+                hitParticleEmitter.Emit();
 
                 ((ParticleAnimator)hitParticleEmitter.GetComponent(typeof(ParticleAnimator))).autodestruct = true;
             }

@@ -211,7 +211,11 @@ public class WeaponTests : SceneTest
         Post(gun, "Fire");
         Assert.Equal(1, gun.GetBulletsLeft());
         Assert.Equal(10f * 0.02f, body.velocity.z, 4);
-        Assert.True(sparks.GetComponent<ParticleEmitter>().particleCount > 0);
+        var spray = GameObject.Find("Sparks(Clone)");
+        Assert.True(spray.GetComponent<ParticleEmitter>().particleCount > 0);
+        Assert.True(spray.GetComponent<ParticleAnimator>().autodestruct);
+        Assert.Equal(0, sparks.GetComponent<ParticleEmitter>().particleCount);
+        Assert.Equal(Vector3.zero, sparks.transform.position);
         Assert.Equal(10f, enemy.total);
 
         Host.Frame(25);
