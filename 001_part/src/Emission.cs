@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Keypad editor for a pair of emission values, applied to the particle emitter hit at the centre
-/// of the view. Text in x goes to maxEmission and text in y goes to minEmission.
+/// of the view. Text in x (the Min field) goes to minEmission and text in y (Max) goes to
+/// maxEmission.
 /// </summary>
 [System.Serializable] public class Emission : UnityEngine.MonoBehaviour {
 		public string x = "50";
@@ -206,8 +207,8 @@ if (hit.transform.gameObject.tag == "ParticleSys")
     // exception then aborts this Update before either value is written.
     float xxx = float.Parse(x);
     float xxxx = float.Parse(y);
-                hit.transform.particleEmitter.maxEmission = xxx;
-                hit.transform.particleEmitter.minEmission = xxxx;
+                hit.transform.particleEmitter.maxEmission = xxxx;
+                hit.transform.particleEmitter.minEmission = xxx;
     }
      }
 		}}

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Same keypad as Emission, but it edits energy, the particle lifetime. Text in x goes to maxEnergy
-/// and text in y goes to minEnergy.
+/// Same keypad as Emission, but it edits energy, the particle lifetime. Text in x (the Min field)
+/// goes to minEnergy and text in y (Max) goes to maxEnergy.
 /// </summary>
 [System.Serializable] public class Energy : UnityEngine.MonoBehaviour {
 		public string x = "3";
@@ -198,8 +198,8 @@ if (hit.transform.gameObject.tag == "ParticleSys")
     // written.
     float xxx = float.Parse(x);
     float xxxx = float.Parse(y);
-                hit.transform.particleEmitter.maxEnergy = xxx;
-                hit.transform.particleEmitter.minEnergy = xxxx;
+                hit.transform.particleEmitter.maxEnergy = xxxx;
+                hit.transform.particleEmitter.minEnergy = xxx;
     }
      }
 		}}

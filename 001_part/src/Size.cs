@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Same keypad again, this time for particle size. Text in x goes to maxSize and text in y goes to
-/// minSize.
+/// Same keypad again, this time for particle size. Text in x (the Min field) goes to minSize and
+/// text in y (Max) goes to maxSize.
 /// </summary>
 [System.Serializable] public class Size : UnityEngine.MonoBehaviour {
 		public string x = "0.1";
@@ -195,8 +195,8 @@ if (hit.transform.gameObject.tag == "ParticleSys")
     // float.Parse throws on empty or malformed text, leaving both sizes unchanged.
     float xxx = float.Parse(x);
     float xxxx = float.Parse(y);
-                hit.transform.particleEmitter.maxSize = xxx;
-                hit.transform.particleEmitter.minSize = xxxx;
+                hit.transform.particleEmitter.maxSize = xxxx;
+                hit.transform.particleEmitter.minSize = xxx;
     }
      }
 		}}

@@ -172,7 +172,7 @@ public class WorldTests : SceneTest
         var emitter = particles.AddComponent<ParticleEmitter>();
         var tool = Tool(type);
         Host.Frame();
-        Click("Del", "Del", "Del", "7", "Max", "Del", "Del", "Del", "2");
+        Click("Min", "Del", "Del", "Del", "2", "Max", "Del", "Del", "Del", "7");
         Tap(Knopka(tool));
         Assert.Equal(7f, (float)typeof(ParticleEmitter).GetField(max).GetValue(emitter));
         Assert.Equal(2f, (float)typeof(ParticleEmitter).GetField(min).GetValue(emitter));
