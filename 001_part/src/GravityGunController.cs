@@ -213,13 +213,13 @@ public class GravityGunController : MonoBehaviour
 			            }
 						
 		//------------------// Desctop PC Подбор обьекта
-		if(Application.platform == RuntimePlatform.WindowsPlayer)
+		if(Application.platform == RuntimePlatform.WindowsPlayer && Input.GetButtonDown("Fire1"))
 			{
 						
                      // Поднятие обьелта наверху  
 	                    if(mGrabbed == false){
-	                              // Same tag rules as the Android branch, without the joystick
-	                              // toggling.
+	                              // Fire1 does what the key does on Android, with the same tag
+	                              // rules, without the joystick toggling.
 	                              Ray ray = camera1.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
 	                              RaycastHit hit = new RaycastHit();
 	                             if (Physics.Raycast(ray, out hit)){

@@ -118,6 +118,17 @@ public class WeaponTests : SceneTest
         Tap(gun.Shoot);
         Assert.Equal(new Vector3(0, 0, 25), body.velocity);
         Assert.False(gun.lineRenderer.enabled);
+
+        // On the desktop, Fire1 grabs as the key does; nothing is grabbed without it.
+        Application.platform = RuntimePlatform.WindowsPlayer;
+        target.tag = "Object";
+        target.transform.position = new Vector3(0, 0, 5);
+        Host.Frame();
+        Assert.Equal(0, switcher.GunActive);
+        Input.Button("Fire1");
+        Host.Frame(3);
+        Assert.Equal(1, switcher.GunActive);
+        Assert.False(body.useGravity);
     }
 
     class FireProbe : MonoBehaviour
