@@ -51,7 +51,7 @@ public virtual void Update ()
 
 // Caps bullets at clipSize, for example if clipSize is lowered in the Inspector while playing.
 if (bullets > clipSize) bullets = clipSize; // если количество пуль превышает размер магазина, то ограничить его
-if (clips <= 0) SendMessage("Idle");
+if (clips < 0) SendMessage("Idle");
 }
 
 

@@ -292,6 +292,14 @@ public class WeaponTests : SceneTest
         Assert.Equal(9, gun.clips);
         Assert.Contains("Clips left 9", GUI.Shown);
         Assert.Contains("Bullets left 2", GUI.Shown);
+
+        // On the last clip a shot still waits for its fire animation.
+        gun.clips = 0;
+        Input.Hold("e", true);
+        Host.Frame(3);
+        Input.Hold("e", false);
+        Host.Frame();
+        Assert.Contains("Bullets left 1", GUI.Shown);
     }
 
     [Fact]
