@@ -33,8 +33,8 @@ public class MakeCrater : MonoBehaviour {
 	}
 		
 	/// <summary>
-	/// Same as Start but with depth qwe; ShootTerrain calls it just before Crater, so the snapshot
-	/// holds the heights before the latest crater.
+	/// Same as Start but with depth qwe; ShootTerrain calls it just before Crater. The snapshot is
+	/// taken only if none was taken yet, so it holds the heights from before the first crater.
 	/// </summary>
 	public void Shoot(float qwe) {
 				
@@ -42,11 +42,13 @@ public class MakeCrater : MonoBehaviour {
 		craterData = crater.GetPixels();
 		for (int i=0;i<craterData.Length;i++)
 			craterData[i].a = craterData[i].a * qwe;
+		if (heightmap == null) {
 		heightmap=new float[terrain.heightmapWidth*terrain.heightmapHeight];
 		float[,] terraindata  = terrain.GetHeights(0,0,terrain.heightmapWidth,terrain.heightmapHeight);
 		for (int x=0;x<terrain.heightmapHeight;x++)
 			for (int y=0;y<terrain.heightmapWidth;y++)
 				heightmap[x*terrain.heightmapWidth+y]= terraindata[x,y];
+		}
 
 		
 	}

@@ -70,6 +70,8 @@ public class WorldTests : SceneTest
         Assert.Equal(0.3f, heights[15, 16], 4);
         Assert.Equal(0.5f, heights[14, 14], 4);
         Assert.Equal(2, heights.Cast<float>().Count(h => h < 0.5f));
+        Tap(tool.knopka);
+        Assert.Equal(0.1f, data.GetHeights(0, 0, 33, 33)[15, 15], 4);
 
         Application.Quit();
         Assert.All(data.GetHeights(0, 0, 33, 33).Cast<float>(), h => Assert.Equal(0.5f, h));
