@@ -214,10 +214,10 @@ public class Setincar : MonoBehaviour
          // Cleared so that exiting again needs a new entry and a new 0.5 s wait.
          canExit = false;
        }
-       // Keyboard exit restores only the player, the camera and the vehicle flag. Button positions
-       // and incar are left unchanged.
+       // Keyboard exit restores only the player, the camera and the vehicle flag, and clears Carr.
+       // Button positions and incar are left unchanged.
        if(Input.GetKeyDown (KeyCode.F) && canExit){
-         ONOFF.Carr = true;
+         ONOFF.Carr = false;
          Player1.SetActiveRecursively(true);
          Player1.transform.position = transform.position;
          carCamera.active = false;

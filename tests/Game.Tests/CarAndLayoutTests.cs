@@ -87,7 +87,7 @@ public class CarAndLayoutTests : SceneTest
         Input.Key(KeyCode.F);
         Host.Frame();
         Assert.True(player.activeSelf);
-        Assert.False(drive.oncar);
+        Assert.False(drive.oncar || ONOFF.Carr);
         drive.rigidbody.velocity = Vector3.zero;
         Host.Frame();
         Assert.Equal(Vector3.zero, drive.rigidbody.velocity);
