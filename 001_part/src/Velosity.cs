@@ -20,8 +20,8 @@ public class Velosity : MonoBehaviour
 
 	public Velosity()
 	{
-		// The fields start as the letters "X" and "Z", which int.Parse rejects, so numbers must be
-		// typed in before use.
+		// The fields start as the letters "X" and "Z", which are not whole numbers, so a tap sets
+		// nothing until numbers are typed in.
 		x = "X";
 		z = "Z";
 	}
@@ -49,8 +49,9 @@ public class Velosity : MonoBehaviour
 		RaycastHit hit;
 		if (Physics.Raycast(ray, out hit) && hit.transform.gameObject.tag == "Object")
 		{
-			int velocityX = int.Parse(x);
-			int velocityZ = int.Parse(z);
+			int velocityX;
+			int velocityZ;
+			if (!int.TryParse(x, out velocityX) || !int.TryParse(z, out velocityZ)) return;
 			// Y is forced to 0, which also cancels any vertical speed; hit.rigidbody must exist on
 			// the hit object.
 			hit.rigidbody.velocity = new Vector3((float)velocityX, 0f, (float)velocityZ);

@@ -158,10 +158,14 @@ public class ObjectToolTests : SceneTest
     public void VelositySetsTheTypedVelocity()
     {
         var body = target.AddComponent<Rigidbody>();
+        body.useGravity = false;
         var tool = Tool<Velosity>();
         tool.camera1 = camera;
         tool.gameobj = Button("Other", 0.1f, 0.5f);
         Host.Frame();
+        Tap(tool.knopka);
+        Assert.Equal(Vector3.zero, body.velocity);
+        Assert.Empty(Host.Log);
         GUI.Type(0, "3"); GUI.Type(1, "-2");
         Host.Frame();
         Tap(tool.knopka);
