@@ -151,13 +151,12 @@ public class Rotate : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast (r, out hit)) {
 					if (hit.transform.gameObject.tag == "Object") {
-						// All four values must parse as whole numbers. If one is empty, the
-						// default "SPEED", or has a '.', int.Parse throws before any field of
-						// target is set. The rotation is then left unchanged and no sound plays.
-						int rotX = int.Parse (x);
-						int rotY = int.Parse (y);
-						int rotZ = int.Parse (z);
-						int rotSpeed = int.Parse (speed);
+						// All four values must be whole numbers. If one is empty, the default
+						// "SPEED", or has a '.', the tap sets no field of target: the rotation
+						// is left unchanged and no sound plays.
+						int rotX, rotY, rotZ, rotSpeed;
+						if (!int.TryParse (x, out rotX) || !int.TryParse (y, out rotY) ||
+						    !int.TryParse (z, out rotZ) || !int.TryParse (speed, out rotSpeed)) return;
 						
 						transform_obj target = (transform_obj)hit.transform.GetComponent ("transform_obj");
 						// rotate_on is set before the axis and speed values within the same frame,

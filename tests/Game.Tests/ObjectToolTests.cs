@@ -133,6 +133,9 @@ public class ObjectToolTests : SceneTest
         tool.camera1 = camera;
         Host.Frame();
         Click("1", "Y", "2", "Z", "3");
+        Tap(tool.knopka);
+        Assert.False(target.GetComponent<transform_obj>().rotate_on);
+        Assert.Empty(Host.Log);
         GUI.Type(3, "10");
         Host.Frame();
         Tap(tool.knopka, 2);
