@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Holds the typed text for each axis and which one the keypad writes to; the x field starts at
@@ -133,11 +134,12 @@ public class SetScale_object : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast (r, out hit)) {
 					if (hit.transform.gameObject.tag == "Object") {
-						// int.Parse needs whole numbers. Text such as "1.5", "." or "" throws
-						// here, and the scale is left unchanged.
-						int scaleX = int.Parse (x);
-						int scaleY = int.Parse (y);
-						int scaleZ = int.Parse (z);
+						// The keypad's "." is the decimal point, so "1.5" is a scale on any
+						// device. Text such as "." or "" leaves the scale unchanged.
+						float scaleX, scaleY, scaleZ;
+						if (!float.TryParse (x, NumberStyles.Float, CultureInfo.InvariantCulture, out scaleX) ||
+						    !float.TryParse (y, NumberStyles.Float, CultureInfo.InvariantCulture, out scaleY) ||
+						    !float.TryParse (z, NumberStyles.Float, CultureInfo.InvariantCulture, out scaleZ)) return;
 						// The scale is copied into a local and assigned back, because localScale
 						// returns a copy and its parts cannot be set in place.
 						Vector3 scale = hit.transform.localScale;

@@ -80,7 +80,7 @@ public class ObjectToolTests : SceneTest
     }
 
     [Fact]
-    public void SetScaleObjectScalesByWholeNumbers()
+    public void SetScaleObjectScalesByTheTypedNumbers()
     {
         Tool<SetScale_object>();
         var shot = Button("Shot", 0.5f, 0.1f, "ShotGui");
@@ -89,10 +89,15 @@ public class ObjectToolTests : SceneTest
         Tap(shot);
         Assert.Equal(new Vector3(2, 3, 4), target.transform.localScale);
 
-        GUI.Type(0, "1.5");
+        Click("X", "Del", "1", ".", "5");
+        Tap(shot);
+        Assert.Equal(new Vector3(1.5f, 3, 4), target.transform.localScale);
+
+        GUI.Type(0, ".");
         Host.Frame();
         Tap(shot);
-        Assert.Equal(new Vector3(2, 3, 4), target.transform.localScale);
+        Assert.Equal(new Vector3(1.5f, 3, 4), target.transform.localScale);
+        Assert.Empty(Host.Log);
     }
 
     [Fact]
