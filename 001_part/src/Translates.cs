@@ -276,11 +276,12 @@ public class Translates : MonoBehaviour
 		RaycastHit hit;
 		if (Physics.Raycast(ray, out hit) && hit.transform.gameObject.tag == "Object")
 		{
-			// int.Parse throws on an empty field, a lone "." or any decimal such as "1.5", so all
-			// three fields must hold whole numbers before the button is touched.
-			int translateX = int.Parse(x);
-			int translateY = int.Parse(y);
-			int translateZ = int.Parse(z);
+			// All three fields must hold whole numbers: an empty field, a lone "." or a decimal
+			// such as "1.5" makes the touch set nothing.
+			int translateX;
+			int translateY;
+			int translateZ;
+			if (!int.TryParse(x, out translateX) || !int.TryParse(y, out translateY) || !int.TryParse(z, out translateZ)) return;
 			print("qwe");
 			// The hit object is expected to carry transform_obj; the values set here are applied
 			// by that component every frame.

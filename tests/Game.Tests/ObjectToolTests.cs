@@ -155,6 +155,9 @@ public class ObjectToolTests : SceneTest
     {
         var tool = Tool<Translates>();
         Host.Frame();
+        Tap(tool.knopka);
+        Assert.False(target.GetComponent<transform_obj>().translates);
+        Assert.Empty(Host.Log);
         Click("1", "Y", "2", "Z", "3");
         Tap(tool.knopka, 2);
         Vector3 before = target.transform.position;
