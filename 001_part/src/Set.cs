@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 
 /// <summary>
@@ -37,10 +38,11 @@ public class Set : MonoBehaviour
 															
 						if(Physics.Raycast(ray,out hit) && hit.transform.gameObject.tag == "Object")
 						{
-						       // float.Parse uses the current culture and throws on an empty
-						       // string, a lone "." or more than one "."; the input is kept either
+						       // "." is the decimal point on any device; an empty string, a lone
+						       // "." or more than one "." sets nothing, and the input is kept either
 						       // way.
-						       float c =  float.Parse(textFieldString);
+						       float c;
+						       if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out c)) return;
 							Select_material componentOfString = (Select_material)hit.transform.GetComponent("Select_material");
 							// Only the scale is stored here; it shows on the object only while its
 							// Select_material has on set.

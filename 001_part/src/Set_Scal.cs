@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 
 /// <summary>
@@ -36,9 +37,10 @@ public class Set_Scal : MonoBehaviour
 															
 						if(Physics.Raycast(ray,out hit) && hit.transform.gameObject.tag == "Object")
 						{
-						       // Parsing happens only after a hit on a tagged object, so an
-						       // invalid entry throws only when a tap lands on one.
-						       float c =  float.Parse(textFieldString);
+						       // Parsing happens only after a hit on a tagged object; "." is the
+						       // decimal point on any device, and an invalid entry sets nothing.
+						       float c;
+						       if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out c)) return;
 							Select_material componentOfString = (Select_material)hit.transform.GetComponent("Select_material");
 							componentOfString.Scale = c;	
 						}

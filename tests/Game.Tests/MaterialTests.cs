@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -64,8 +65,18 @@ public class MaterialTests : SceneTest
         var shot = Button("Shot", 0.5f, 0.1f, "ShotGui");
         target.GetComponent<Select_material>().on = true;
         Host.Frame();
-        Click("2", ".", "5");
         Tap(shot, 2);
+        Assert.Equal(new Vector2(1, 1), target.renderer.material.GetTextureScale("_MainTex"));
+        Assert.Empty(Host.Log);
+        // On a device whose language writes decimals with a comma, the keypad's point still counts.
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Click("2", ".", "5");
+            Tap(shot, 2);
+        }
+        finally { CultureInfo.CurrentCulture = culture; }
         Assert.Equal(new Vector2(2.5f, 2.5f), target.renderer.material.GetTextureScale("_MainTex"));
     }
 
