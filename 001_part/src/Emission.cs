@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Keypad editor for a pair of emission values, applied to the particle emitter hit at the centre
@@ -203,10 +204,11 @@ if (Input.touchCount > 0)
 // unapplied.
 if (hit.transform.gameObject.tag == "ParticleSys")
 {
-    // float.Parse throws on empty or malformed text, such as after Del clears a field. The
-    // exception then aborts this Update before either value is written.
-    float xxx = float.Parse(x);
-    float xxxx = float.Parse(y);
+    // "." is the decimal point on any device. Empty or malformed text, such as after Del clears
+    // a field, ends this Update before either value is written.
+    float xxx, xxxx;
+    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out xxx) ||
+        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out xxxx)) return;
                 hit.transform.particleEmitter.maxEmission = xxxx;
                 hit.transform.particleEmitter.minEmission = xxx;
     }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Same keypad as Emission, but it edits energy, the particle lifetime. Text in x (the Min field)
@@ -194,10 +195,11 @@ if (Input.touchCount > 0)
 // Only objects tagged "ParticleSys" receive the values.
 if (hit.transform.gameObject.tag == "ParticleSys")
 {
-    // float.Parse throws on an empty or malformed string. When it does, neither energy value is
-    // written.
-    float xxx = float.Parse(x);
-    float xxxx = float.Parse(y);
+    // "." is the decimal point on any device. On an empty or malformed string neither energy
+    // value is written.
+    float xxx, xxxx;
+    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out xxx) ||
+        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out xxxx)) return;
                 hit.transform.particleEmitter.maxEnergy = xxxx;
                 hit.transform.particleEmitter.minEnergy = xxx;
     }

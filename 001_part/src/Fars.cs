@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 [System.Serializable]
 public class Fars : MonoBehaviour
@@ -40,7 +41,7 @@ void Start () {
  
  float far;
  // A failed parse, such as an empty entry or two dots, leaves far as it was.
- if(float.TryParse(textFieldString, out far))
+ if(float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out far))
  script.far = far;
  
  }

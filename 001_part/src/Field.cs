@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 [System.Serializable]
 public class Field : MonoBehaviour
@@ -40,7 +41,7 @@ public class Field : MonoBehaviour
  
  float field;
  // If parsing fails, field keeps its previous value.
- if(float.TryParse(textFieldString, out field))
+ if(float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out field))
  script.field = field;
  
  }

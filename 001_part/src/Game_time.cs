@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Keypad that builds a number string and, on a touch of knopka, hands it to General_Function as
@@ -29,9 +30,10 @@ public class Game_time : MonoBehaviour
             UnityEngine.Touch touch = Input.touches[0];
             if (touch.phase == TouchPhase.Began && knopka.HitTest(touch.position))
             {
-                // float.Parse throws on an empty string, a lone "." or a second "." typed on the
-                // keypad, so this touch then sets nothing and plays no sound.
-                float game_time = float.Parse(textFieldString);
+                // "." is the decimal point on any device. An empty string, a lone "." or a second
+                // "." typed on the keypad makes this touch set nothing and play no sound.
+                float game_time;
+                if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out game_time)) return;
                 generalFunction.Game_time = game_time;
                 // The sound plays only after the parse and the assignment succeed.
                 gameObject2.audio.Play();

@@ -31,9 +31,10 @@ public class Jump : MonoBehaviour {
 				if(knopka.HitTest(touchers.position))
 				 {
 					 // Invariant culture makes "." the decimal separator, matching the keypad's
-					 // "." key. An empty or non-numeric field makes Parse throw, and the
+					 // "." key. An empty or non-numeric field sets nothing, and the
 					 // assignment below is skipped.
-					 float speedd = float.Parse(textFieldString, CultureInfo.InvariantCulture);
+					 float speedd;
+					 if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out speedd)) return;
 				 	 // The component is looked up by its type name each tap, so a player without
 				 	 // FirstPersonControl gives null here.
 				 	 FirstPersonControl SJCC = (FirstPersonControl)play.GetComponent("FirstPersonControl");

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 [System.Serializable]
 public class Pitch : MonoBehaviour
@@ -40,7 +41,7 @@ void Start () {
  float pitch;
  // An empty or malformed entry such as "1.2." fails TryParse, so pitch stays unchanged and no
  // sound plays.
- if(float.TryParse(textFieldString, out pitch)){
+ if(float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out pitch)){
  hit.transform.gameObject.audio.pitch  = pitch;
  // The player's sound plays only after a successful change, acting as confirmation.
  Player.audio.Play();

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 [System.Serializable]
 public class ShootTerrain : MonoBehaviour {
 
@@ -28,7 +29,8 @@ public class ShootTerrain : MonoBehaviour {
 				if( Physics.Raycast( origin, out hit) ) 
 				{ 
 					if (hit.transform.gameObject.tag =="Terrain")
-					{	float	qwe	= float.Parse(	textFieldString);
+					{	float	qwe;
+					if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out qwe)) return;
 					((MakeCrater)FindObjectOfType(typeof(MakeCrater))).Shoot(qwe);
 							((MakeCrater)FindObjectOfType(typeof(MakeCrater))).Crater(hit.point.x,hit.point.z);
 					}

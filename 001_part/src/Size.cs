@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Same keypad again, this time for particle size. Text in x (the Min field) goes to minSize and
@@ -192,9 +193,10 @@ if (Input.touchCount > 0)
 // Only objects tagged "ParticleSys" are resized.
 if (hit.transform.gameObject.tag == "ParticleSys")
 {
-    // float.Parse throws on empty or malformed text, leaving both sizes unchanged.
-    float xxx = float.Parse(x);
-    float xxxx = float.Parse(y);
+    // "." is the decimal point on any device; empty or malformed text leaves both sizes unchanged.
+    float xxx, xxxx;
+    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out xxx) ||
+        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out xxxx)) return;
                 hit.transform.particleEmitter.maxSize = xxxx;
                 hit.transform.particleEmitter.minSize = xxx;
     }

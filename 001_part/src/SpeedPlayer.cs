@@ -31,8 +31,9 @@ public class SpeedPlayer : MonoBehaviour {
 				if(knopka.HitTest(touchers.position))
 				 {
 					 // Invariant culture reads "." as the decimal point, as the keypad produces.
-					 // Empty or malformed text throws, and no speed is changed.
-					 float speedd = float.Parse(textFieldString, CultureInfo.InvariantCulture);
+					 // Empty or malformed text changes no speed.
+					 float speedd;
+					 if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out speedd)) return;
 				 	 FirstPersonControl SJCC = (FirstPersonControl)play.GetComponent("FirstPersonControl");
 				 	 // All three speeds get the same value, so movement is equally fast in every
 				 	 // direction.

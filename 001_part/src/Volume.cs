@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 [System.Serializable]
 public class Volume : MonoBehaviour
@@ -40,7 +41,7 @@ void Start () {
  float volume;
  // A non-numeric or empty entry fails TryParse and leaves the volume unchanged, with no
  // confirmation sound.
- if(float.TryParse(textFieldString, out volume)){
+ if(float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out volume)){
  // No range is enforced here; whatever number parses is passed on as the volume.
  hit.transform.gameObject.audio.volume  = volume;
  Player.audio.Play();
