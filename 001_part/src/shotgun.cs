@@ -139,7 +139,8 @@ public class Shotgun : MonoBehaviour
 
     public virtual IEnumerator Reload()
     {
-        // GunActive 1 blocks weapon switching in Smenagun until the reload wait ends.
+        // GunActive 1 blocks weapon switching in Smenagun until the reload ends, after the wait
+        // when the clip was empty.
         Smenagun script1 = (Smenagun)key1.GetComponent("Smenagun");
         script1.GunActive = 1;
         animation.Play("reload");
@@ -148,8 +149,8 @@ public class Shotgun : MonoBehaviour
         {
             audio.PlayOneShot(reloadSound);
             yield return new WaitForSeconds(reloadTime);
-            script1.GunActive = 0;
         }
+        script1.GunActive = 0;
 
         // With no clips left, bulletsLeft stays at 0.
         if (clips > 0)

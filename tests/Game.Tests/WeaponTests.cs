@@ -268,6 +268,11 @@ public class WeaponTests : SceneTest
         Host.Frame(100);
         Assert.Equal(0, switcher.GunActive);
         Assert.Equal(new[] { "", "1", "/", "19" }, GUI.Shown);
+
+        // A reload asked for with bullets left does not keep switching blocked.
+        Post(gun, "Reload");
+        Assert.Equal(0, switcher.GunActive);
+        Assert.Equal(new[] { "", "1", "/", "18" }, GUI.Shown);
     }
 
     [Fact]
