@@ -123,7 +123,7 @@ public class Shotgun : MonoBehaviour
     {
         float xdist = x.distance;
         float ydist = y.distance;
-        return (int)(xdist - ydist);
+        return xdist.CompareTo(ydist);
     }
 
     public virtual Vector3 SprayDirection()
