@@ -17,6 +17,7 @@ public class Select_material : MonoBehaviour
 	public float zz = 1;
 	public string url;
 	private string requested;
+	private Material mat;
 
 		
 		// Use this for initialization
@@ -30,9 +31,9 @@ public class Select_material : MonoBehaviour
 		{
 						if(on)
 							{
-				// A new material is created every frame while on, so changes to names, Scale or
-				// colour show up at once.
-				Material mat = new Material (Shader.Find ("Diffuse"));
+				// One material is made the first time and rebuilt every frame while on, so changes
+				// to names, Scale or colour show up at once.
+				if (mat == null) mat = new Material (Shader.Find ("Diffuse"));
 				// Each new address in url is requested once, and its texture is kept while url holds
 				// it (the texture lists clear url); otherwise, if names matches no Texture2D under
 				// Resources, the result is null and the material has no texture.
@@ -46,7 +47,7 @@ public class Select_material : MonoBehaviour
 
 													float x  = xx;
 											// Each channel is written separately; alpha is left as
-											// the new material's default.
+											// the material's default.
 											Color mm = renderer.material.color;
 													mm.r = x;															
 													renderer.material.color = mm;

@@ -41,6 +41,10 @@ public class MaterialTests : SceneTest
         Click("Stone");
         Tap(knopka, 2);
         Assert.Same(stone, target.renderer.material.mainTexture);
+        // The material is rebuilt in place, not made anew each frame.
+        var material = target.renderer.material;
+        Host.Frame();
+        Assert.Same(material, target.renderer.material);
     }
 
     [Fact]
