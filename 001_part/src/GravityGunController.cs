@@ -108,9 +108,9 @@ public class GravityGunController : MonoBehaviour
               { 
               UnityEngine.Touch touch = Input.GetTouch (i);
               // Every touch is checked, so the shoot button works while another finger is on the
-              // joystick. A press dims the button to alpha 0.1. Any ending touch, not only this
-              // one, restores alpha 0.5.
-              if (touch.phase == TouchPhase.Began && Shoot.HitTest(touch.position ))
+              // joystick, and only while something is held. A press dims the button to alpha 0.1.
+              // Any ending touch, not only this one, restores alpha 0.5.
+              if (touch.phase == TouchPhase.Began && Shoot.HitTest(touch.position ) && shoot_bool)
 			  {
 		      float alfa = 0.1f;
 			  Color Col = Shoot.color; 

@@ -96,6 +96,8 @@ public class WeaponTests : SceneTest
         var target = Target(new Vector3(0, 0, 5));
         var body = target.AddComponent<Rigidbody>();
         Host.Frame();
+        Tap(gun.Shoot);
+        Assert.Empty(Host.Log);
 
         Tap(gun.key);
         Assert.Equal(3f, gun.pointDistance);
@@ -109,6 +111,8 @@ public class WeaponTests : SceneTest
         Assert.Equal(new Vector3(0, 0, 40), body.velocity);
         Assert.True(body.useGravity);
         Assert.Equal(0, switcher.GunActive);
+        Tap(gun.Shoot);
+        Assert.Equal(40f, body.velocity.z);
 
         target.tag = "Car";
         body.velocity = Vector3.zero;
