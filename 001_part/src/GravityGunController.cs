@@ -54,9 +54,9 @@ public class GravityGunController : MonoBehaviour
     }
    	
 	void Update () {
-		// if our held object gets destroyed while held, set bool to false because it isn't held anymore
+		// if our held object gets destroyed while held, set the bools to false because it isn't held anymore
 		if ( heldObject == null ) 
-			 mGrabbed = false;
+			 mGrabbed = shoot_bool = false;
 		// Looked up every frame, so GunSwitchObject must carry a Smenagun component for the grab
 		// and release paths.
 		Smenagun script1 = (Smenagun)GunSwitchObject.GetComponent("Smenagun");
