@@ -51,15 +51,15 @@ public class Ornam : MonoBehaviour
     public void OnGUI()
     {
         GUI.skin = (GUISkin)Resources.Load("GUISkin");
-        // The content height is 50 per item, matching the 50 * i row step. A button taller than 50
-        // overlaps the next row.
-        cubePosition = GUI.BeginScrollView(new Rect(Screen.width / 60, Screen.height / 7, Screen.width / 4, Screen.height / 4), cubePosition, new Rect(0, 0, 50, Image.Length * 50));
+        // Rows are 50 high, or as tall as a button on a taller screen, so buttons never overlap;
+        // the content height matches the rows.
+        cubePosition = GUI.BeginScrollView(new Rect(Screen.width / 60, Screen.height / 7, Screen.width / 4, Screen.height / 4), cubePosition, new Rect(0, 0, 50, Image.Length * Mathf.Max(50, Screen.height / one)));
         for (int i = 0; i < Image.Length; i++)
         {
             Texture img = Image[i];
             // Height is Screen.height / one. For example, at 800 px with one = 16 it gives 50,
-            // which fills a row exactly.
-            if (GUI.Button(new Rect(0, 50 * i, Screen.width / 5, Screen.height / one), img.name))
+            // which fills a row exactly; at 1080 px it gives 67, and the row grows to match.
+            if (GUI.Button(new Rect(0, Mathf.Max(50, Screen.height / one) * i, Screen.width / 5, Screen.height / one), img.name))
             {
                 textFieldString = img.name;
             }

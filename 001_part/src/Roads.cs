@@ -68,8 +68,8 @@ public virtual void Start ()
 
 public virtual void  OnGUI (){
 GUI.skin = Resources.Load("GUISkin") as GUISkin;
-// The content is 50 pixels per entry, matching the 50*i button spacing, so 6 textures scroll over
-// 300 pixels.
+// The content is 50 pixels per entry, matching the button spacing, so 6 textures scroll over 300
+// pixels; on a screen whose buttons are taller than 50, entries grow to the button height.
 cubePosition = GUI.BeginScrollView(
     new Rect (Screen.width/60 ,
               Screen.height/7,
@@ -77,12 +77,12 @@ cubePosition = GUI.BeginScrollView(
               Screen.height/4),
     cubePosition, new Rect (0, 0,
                              50,
-                            Image.Length * 50));
+                            Image.Length * Mathf.Max(50, Screen.height/one)));
 for(var i=0 ; i<Image.Length ; i++) {
     Texture texture = Image[i];
     // The texture's name is later used as a Resources.Load path, so it must match an asset under
     // Resources.
-    if(GUI.Button(new Rect(0, 50*i,Screen.width/5 ,Screen.height/one), texture.name)) textFieldString = texture.name;
+    if(GUI.Button(new Rect(0, Mathf.Max(50, Screen.height/one)*i,Screen.width/5 ,Screen.height/one), texture.name)) textFieldString = texture.name;
 }
 GUI.EndScrollView();
 }

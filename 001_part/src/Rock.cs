@@ -65,8 +65,8 @@ public virtual void Start ()
 
 public virtual void  OnGUI (){
 	GUI.skin = Resources.Load("GUISkin") as GUISkin;
-	// Content height is Image.Length * 50, so an empty Image array yields no rows and nothing to
-	// scroll.
+	// Content height is Image.Length rows of 50, or of the button height when that is taller, so
+	// an empty Image array yields no rows and nothing to scroll.
 	cubePosition = GUI.BeginScrollView(
 	    new Rect (Screen.width/60 ,
 	              Screen.height/7,
@@ -74,12 +74,12 @@ public virtual void  OnGUI (){
 	              Screen.height/4),
 	    cubePosition, new Rect (0, 0,
 	                             50,
-	                            Image.Length * 50));
+	                            Image.Length * Mathf.Max(50, Screen.height/one)));
 	for(var i=0 ; i<Image.Length ; i++) {
 	    Texture texture = Image[i];
 	    // The choice is kept only until the button is tapped; tapping earlier sends the previous
 	    // name.
-	    if(GUI.Button(new Rect(0, 50*i,Screen.width/5 ,Screen.height/one), texture.name)) textFieldString = texture.name;
+	    if(GUI.Button(new Rect(0, Mathf.Max(50, Screen.height/one)*i,Screen.width/5 ,Screen.height/one), texture.name)) textFieldString = texture.name;
 		}
 	GUI.EndScrollView();
 	}

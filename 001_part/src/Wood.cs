@@ -77,12 +77,12 @@ cubePosition = GUI.BeginScrollView(
               Screen.height/4),
     cubePosition, new Rect (0, 0,
                              50,
-                            Image.Length * 50));
+                            Image.Length * Mathf.Max(50, Screen.height/one)));
 for(var i=0 ; i<Image.Length ; i++) {
     Texture texture = Image[i];
     // Button width is Screen.width/5, but the content is only 50 wide, so wider buttons are
     // clipped inside the view.
-    if(GUI.Button(new Rect(0, 50*i,Screen.width/5 ,Screen.height/one), texture.name)) textFieldString = texture.name;
+    if(GUI.Button(new Rect(0, Mathf.Max(50, Screen.height/one)*i,Screen.width/5 ,Screen.height/one), texture.name)) textFieldString = texture.name;
 }
 GUI.EndScrollView();
 }
