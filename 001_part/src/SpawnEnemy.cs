@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class SpawnEnemy : MonoBehaviour {
     
-    public GameObject[] enem;
+    public GameObject[] enem = new GameObject[0];
     public string enemyname;
     
     public virtual void Start ()  {
@@ -12,14 +12,15 @@ public class SpawnEnemy : MonoBehaviour {
     }
     
     public virtual void Update ()  {
-        // Tagged enemies are rescanned every frame.
-        enem = GameObject.FindGameObjectsWithTag("Enemy");
+        // Each enemy of the last scan that has since been destroyed brings a new one; then the
+        // tagged enemies are rescanned.
         foreach (GameObject enemy in enem) {
-            if (enemy.gameObject == null)
+            if (enemy == null)
                 {
                     StartCoroutine(Span());
                 }
         }
+        enem = GameObject.FindGameObjectsWithTag("Enemy");
     }
     
     public virtual IEnumerator Span ()  {

@@ -152,7 +152,7 @@ public class CarAndLayoutTests : SceneTest
     [Fact]
     public void SpawnEnemyBringsTheNamedEnemyAfterTwoToThreeSeconds()
     {
-        var prefab = new GameObject("Zombie");
+        var prefab = new GameObject("Zombie") { tag = "Enemy" };
         prefab.transform.position = new Vector3(0, -100, 0);
         Resources.Add("Zombie", prefab);
         var spawner = new GameObject("Spawner").AddComponent<SpawnEnemy>();
@@ -162,6 +162,13 @@ public class CarAndLayoutTests : SceneTest
         Assert.Null(GameObject.Find("Zombie(Clone)"));
         Host.Frame(60);
         Assert.Equal(new Vector3(3, 0, 3), GameObject.Find("Zombie(Clone)").transform.position);
+
+        // A destroyed enemy is followed by a new one.
+        Object.Destroy(GameObject.Find("Zombie(Clone)"));
+        Host.Frame(2);
+        Assert.Null(GameObject.Find("Zombie(Clone)"));
+        Host.Frame(155);
+        Assert.Single(GameObject.FindGameObjectsWithTag("Enemy"), e => e.name == "Zombie(Clone)");
     }
 
     [Fact]
