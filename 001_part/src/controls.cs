@@ -62,8 +62,8 @@ public class controls : MonoBehaviour
         }
       }
       if (touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Stationary) {
-        // Returning here also skips the move below, so the player stands still for this frame.
-        if (jumpButton.HitTest(touch.position)) return;
+        // A finger on the jump button neither walks nor turns; the other touches are still read.
+        if (jumpButton.HitTest(touch.position)) continue;
         if (touch.fingerId==camfinger && cameramoved && cancameramove) {
           Vector2 deltaPosition = touch.deltaPosition;
           float Ypos;

@@ -221,6 +221,17 @@ public class PlayerTests : SceneTest
         Assert.Equal(36f / 720 * 20 * 0.02f, player.transform.position.x, 3);
         Assert.True(camera.transform.eulerAngles.y > 0.5f);
         Assert.True(player.transform.eulerAngles.y > 0.5f);
+
+        // A finger resting on the jump button does not keep the walk finger from ending.
+        Input.Touch(TouchPhase.Stationary, Centre(controls.jumpButton), 2);
+        Input.Touch(TouchPhase.Ended, new Vector2(136, 100), 0);
+        Host.Frame();
+        Input.Touch(TouchPhase.Began, new Vector2(100, 100), 3);
+        Host.Frame();
+        Vector3 before = player.transform.position;
+        Input.Touch(TouchPhase.Moved, new Vector2(136, 100), 3);
+        Host.Frame();
+        Assert.Equal(36f / 720 * 20 * 0.02f, (player.transform.position - before).magnitude, 3);
     }
 
     [Fact]
