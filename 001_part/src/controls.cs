@@ -95,10 +95,10 @@ public class controls : MonoBehaviour
       }
     }
     // SimpleMove takes speed per second and adds gravity; Move takes this frame's displacement
-    // with no gravity.
+    // (speed times the frame time) with no gravity.
     if (physicsenable)
       cc.SimpleMove(velo);
     else
-      cc.Move(velo);
+      cc.Move(velo * Time.deltaTime);
   }
 }

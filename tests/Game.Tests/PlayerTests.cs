@@ -232,6 +232,13 @@ public class PlayerTests : SceneTest
         Input.Touch(TouchPhase.Moved, new Vector2(136, 100), 3);
         Host.Frame();
         Assert.Equal(36f / 720 * 20 * 0.02f, (player.transform.position - before).magnitude, 3);
+
+        // Without physics the walk is still a speed, moved over the frame time.
+        controls.physicsenable = false;
+        before = player.transform.position;
+        Input.Touch(TouchPhase.Moved, new Vector2(136, 100), 3);
+        Host.Frame();
+        Assert.Equal(36f / 720 * 20 * 0.02f, (player.transform.position - before).magnitude, 3);
     }
 
     [Fact]
