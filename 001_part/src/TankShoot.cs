@@ -20,14 +20,15 @@ public class TankShoot : MonoBehaviour  {
         Rigidbody instantiatedProjectile = (Rigidbody)Instantiate( projectile, transform.position ,transform.rotation);
     
         instantiatedProjectile.velocity = transform.TransformDirection( new Vector3(0 , 0 , initialSpeed));
-       	// lastShot, ammoCount and reloadTime change only after this one-second wait.
-       	yield return new WaitForSeconds(1);
-        Physics.IgnoreCollision(instantiatedProjectile.collider, transform.root.collider);
         lastShot = Time.time; // Set the time of our last shot.
 		ammoCount -= 1;
 		// Each shot lengthens the required gap by fireRate. After 4 shots at 0.05 it is 0.2 s
 		// longer.
 		reloadTime += fireRate;
+       	// lastShot, ammoCount and reloadTime change before this one-second wait, so a Fire during
+       	// it is already held to the rate and the ammo.
+       	yield return new WaitForSeconds(1);
+        Physics.IgnoreCollision(instantiatedProjectile.collider, transform.root.collider);
 
         }
 		}

@@ -325,7 +325,9 @@ public class WeaponTests : SceneTest
         tank.oncar = true;
         Post(cannon, "Fire");
         Assert.Equal(new Vector3(0, 0, 20), GameObject.Find("Shell(Clone)").rigidbody.velocity);
-        Assert.Equal(20, cannon.ammoCount);
+        Assert.Equal(19, cannon.ammoCount);
+        Post(cannon, "Fire");
+        Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Shell(Clone)");
         Host.Frame(50);
         Assert.Equal(19, cannon.ammoCount);
     }
