@@ -30,10 +30,9 @@ public class Audioo : MonoBehaviour {
                                     {
                                         if (hit1.transform.gameObject.tag == "Object")
                                             {
-                                                hit1.transform.gameObject.AddComponent("Audio_Obj");
-                                                Audio_Obj textureString2 = (Audio_Obj)hit1.transform.GetComponent("Audio_Obj");
-                                                // This is set before the new component's Start runs,
-                                                // and Start reads the name.
+                                                Audio_Obj textureString2 = (Audio_Obj)hit1.transform.gameObject.AddComponent("Audio_Obj");
+                                                // This is set on the component just added, before its
+                                                // Start runs, and Start reads the name.
                                                 textureString2.textFieldString1 = textFieldString;
                                                 player.audio.Play();
                                             }

@@ -17,9 +17,9 @@ public class PlayerTests : SceneTest
 
     // A one-second sound under the temp folder, named so that Audio_Obj's default card folder
     // address leads to it.
-    static string SoundFile()
+    static string SoundFile(string name = "beep")
     {
-        string path = Path.Combine(Path.GetTempPath(), "beep.wav");
+        string path = Path.Combine(Path.GetTempPath(), name + ".wav");
         var wav = new byte[44 + 8];
         System.Text.Encoding.ASCII.GetBytes("RIFF").CopyTo(wav, 0);
         System.Text.Encoding.ASCII.GetBytes("WAVEfmt ").CopyTo(wav, 8);
@@ -73,6 +73,12 @@ public class PlayerTests : SceneTest
         Host.Frame(2);
         Assert.Equal("beep", target.audio.clip.name);
         Assert.True(target.audio.isPlaying);
+
+        // A second tap gives the object the newly typed sound.
+        GUI.Type(0, SoundFile("boop"));
+        Host.Frame();
+        Tap(tool.touchButton, 3);
+        Assert.Equal("boop", target.audio.clip.name);
     }
 
     [Fact]
