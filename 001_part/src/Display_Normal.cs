@@ -94,17 +94,18 @@ public virtual void Update()
     }
     if (on) //Если on - экран будет управляем.
     { 
-    // The button follows Input.mousePosition, shifted by centerX and centerY.
+    // The button follows Input.mousePosition, shifted by centerX and centerY. posX and posY are
+    // kept in 480x320 units, since the inset above scales them to the screen.
     var pos = Input.mousePosition;
     
     	// With HeightAndWidth both coordinates follow the pointer, and the else-if chain below
     	// changes nothing.
     	if (Options == Option.HeightAndWidth){
-        posX = pos.x-centerX;//Расчет растояния по ширине
-        posY = pos.y-centerY;//Расчет растояния по высоиет
+        posX = (pos.x-centerX)*scrinBalansWidth;//Расчет растояния по ширине
+        posY = (pos.y-centerY)*scrinBalansHeight;//Расчет растояния по высоиет
     	}
-    if (Options == Option.Height)posX = pos.x-centerX; //если выбрана опция Height - то меняется координата X
-    else if (Options == Option.Width)posY = pos.y-centerY; //если выбрана опция Width - то меняется координата Y
+    if (Options == Option.Height)posX = (pos.x-centerX)*scrinBalansWidth; //если выбрана опция Height - то меняется координата X
+    else if (Options == Option.Width)posY = (pos.y-centerY)*scrinBalansHeight; //если выбрана опция Width - то меняется координата Y
     }
 
 }

@@ -242,14 +242,14 @@ public class CarAndLayoutTests : SceneTest
         Input.Touch(TouchPhase.Began, new Vector2(50, 50));
         Host.Frame(2);
         Assert.Equal(Color.blue, texture.color);
-        Assert.Equal(new Rect(400, 430, 100, 100), texture.pixelInset);
+        Assert.Equal(new Rect(200, 215, 100, 100), texture.pixelInset);
 
         Input.Touch(TouchPhase.Ended, new Vector2(50, 50));
         Host.Frame();
         Input.mousePosition = new Vector3(700, 400, 0);
         Host.Frame();
         Assert.Equal(new Color(0.5f, 0.5f, 0.5f, 0.5f), texture.color);
-        Assert.Equal(400f, texture.pixelInset.x);
+        Assert.Equal(200f, texture.pixelInset.x);
     }
 
     [Fact]
