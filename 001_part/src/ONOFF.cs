@@ -101,8 +101,7 @@ public class ONOFF : MonoBehaviour
       Roads.enabled = false;
       Rock.enabled = false;
     }
-    // Only the first touch is checked for the fun button here. This list leaves Ornam enabled,
-    // unlike the Carr list above.
+    // Only the first touch is checked for the fun button here.
     if (Input.touchCount > 0) {
       UnityEngine.Touch touch = Input.touches[0];
       if (touch.phase == TouchPhase.Began && funButton.HitTest(touch.position)) {
@@ -139,6 +138,7 @@ public class ONOFF : MonoBehaviour
         Import_Material.enabled = false;
         cube.enabled = false;
         Concrete.enabled = false;
+        Ornam.enabled = false;
         Painting.enabled = false;
         Roads.enabled = false;
         Rock.enabled = false;

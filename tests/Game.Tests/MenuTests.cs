@@ -279,7 +279,7 @@ public class MenuTests : SceneTest
         onoff.knopka_game = Button("Game", 0.1f, 0.1f);
         onoff.knopka_smena = Button("Smena", 0.3f, 0.1f);
         onoff.funButton = Button("Fun", 0.5f, 0.1f);
-        Func<bool> anyEnabled = () => tools.Any(f => f.Name != "Ornam" && ((Behaviour)f.GetValue(onoff)).enabled);
+        Func<bool> anyEnabled = () => tools.Any(f => ((Behaviour)f.GetValue(onoff)).enabled);
 
         Host.Frame();
         Assert.True(anyEnabled());
