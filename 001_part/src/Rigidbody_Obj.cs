@@ -11,13 +11,14 @@ using UnityEngine;
 	}
 	
 	/// <summary>
-	/// This runs every frame, so the state of "on" is re-applied continuously rather than once.
+	/// This runs every frame, so the state of "on" is re-applied continuously rather than once; a
+	/// Rigidbody is added only when the object has none.
 	/// </summary>
 	public virtual void Update () {
 		
 		if (on) {
 			
-			gameObject.AddComponent("Rigidbody");
+			if (!rigidbody) gameObject.AddComponent("Rigidbody");
 			
 		}else 
 		{
