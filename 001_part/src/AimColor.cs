@@ -19,14 +19,14 @@ public virtual void Update()
 var cam = GameObject.FindGameObjectWithTag("MainCamera").camera;
 
 		
-// Ray through the centre of the view; if nothing is hit or no tag matches, the crosshair keeps its
-// last colour.
+// Ray through the centre of the view; if nothing is hit, the crosshair keeps its last colour, and
+// any other tag shows the neutral aim.
 var Ray = cam.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
 RaycastHit Enemy;
 if (Physics.Raycast(Ray, out Enemy))
 	if (Enemy.transform.gameObject.tag == "Object") ShowObjectAim ();
 	else if(Enemy.transform.gameObject.tag == "Enemy") ShowEnemyAim();
-	else if(Enemy.transform.gameObject.tag == null) ShowNeutralAim();
+	else ShowNeutralAim();
 	
 }
 
