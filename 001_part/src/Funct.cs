@@ -658,9 +658,10 @@ public class Funct  : UnityEngine.MonoBehaviour
         //Terrain Fog
         if (this.TerrainFogbool)
         {
-            // The first button's label doubles as the fog state. It starts as "Off" no matter what
-            // RenderSettings.fog holds when the scene loads.
+            // The first button's label doubles as the fog state. It is taken from RenderSettings.fog
+            // on each pass, so it matches the fog the scene loaded with or another script set.
             this.TerrainFogPosition = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect(UnityEngine.Screen.width / 200, UnityEngine.Screen.height / 200, UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 3), this.TerrainFogPosition, new UnityEngine.Rect(0, 0, 110, 40));
+            this.fog = UnityEngine.RenderSettings.fog ? "On" : "Off";
             //Fog Button
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width / 2.15f, UnityEngine.Screen.height / this.one), this.fog))
                 if (this.fog == "Off")
