@@ -10,9 +10,9 @@ public class bs : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Alpha is minus the frame time and is set anew each frame, so it never fades step by
-		// step.
-		float alpha = Time.deltaTime * -1f;
+		// Alpha drops by the frame time each frame, so the object fades out step by step over a
+		// second.
+		float alpha = renderer.material.color.a - Time.deltaTime;
 		Color color = renderer.material.color;
 		color.a = alpha;
 		renderer.material.color = color;
