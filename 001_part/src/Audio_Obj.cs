@@ -7,6 +7,7 @@ public class Audio_Obj : MonoBehaviour {
     public string textFieldString1 = "";
     public string baseUrl = "file:///mnt/sdcard/";
     public bool loops;
+    private bool played;
     
     public virtual void Start ()  {
         // The file name is appended directly, so baseUrl must end with a slash.
@@ -16,10 +17,11 @@ public class Audio_Obj : MonoBehaviour {
     }
     
     public virtual void Update ()  {
-        // Playback restarts whenever the loaded clip stops, even when loops is false.
-        if (!audio.isPlaying && audio.clip.isReadyToPlay)
+        // Playback starts once the loaded clip is ready; it repeats only when loops is set.
+        if (!played && !audio.isPlaying && audio.clip.isReadyToPlay)
                 {
                     audio.Play();
+                    played = true;
                 }
         if (loops)
             {
