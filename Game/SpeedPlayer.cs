@@ -58,17 +58,17 @@ public class SpeedPlayer : MonoBehaviour {
 		// Set the skin before drawing so every key uses it. It is loaded again on each OnGUI call.
 		GUI.skin = (GUISkin)Resources.Load("GUISkin");	
 		
-		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/34),(Screen.height/12.5f),(Screen.width/21)),"1")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "1");
-		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/34),(Screen.height/x3),(Screen.width/x4)),"2")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "2");
-		if (GUI.Button (new Rect ((Screen.height/1.55f),(Screen.width/34),(Screen.height/x3),(Screen.width/x4)),"3")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "3");
-		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/11),(Screen.height/x3),(Screen.width/x4)),"4")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "4");
-		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/11),(Screen.height/x3),(Screen.width/x4)),"5")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "5");
-		if (GUI.Button (new Rect ((Screen.height/1.55f),(Screen.width/11),(Screen.height/x3),(Screen.width/x4)),"6")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "6");
-		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/6.5f),(Screen.height/x3),(Screen.width/x4)),"7")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "7");
-		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/6.5f),(Screen.height/x3),(Screen.width/x4)),"8")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "8");
-		if (GUI.Button (new Rect ((Screen.height/1.55f),(Screen.width/6.5f),(Screen.height/x3),(Screen.width/x4)),"9")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "9");
-		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/4.5f),(Screen.height/x3),(Screen.width/x4)),".")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, ".");
-		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/4.5f),(Screen.height/x3),(Screen.width/x4)),"0")) textFieldString = Boo.Lang.Runtime.RuntimeServices.op_Addition(textFieldString, "0");
+		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/34),(Screen.height/12.5f),(Screen.width/21)),"1")) textFieldString += "1";
+		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/34),(Screen.height/x3),(Screen.width/x4)),"2")) textFieldString += "2";
+		if (GUI.Button (new Rect ((Screen.height/1.55f),(Screen.width/34),(Screen.height/x3),(Screen.width/x4)),"3")) textFieldString += "3";
+		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/11),(Screen.height/x3),(Screen.width/x4)),"4")) textFieldString += "4";
+		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/11),(Screen.height/x3),(Screen.width/x4)),"5")) textFieldString += "5";
+		if (GUI.Button (new Rect ((Screen.height/1.55f),(Screen.width/11),(Screen.height/x3),(Screen.width/x4)),"6")) textFieldString += "6";
+		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/6.5f),(Screen.height/x3),(Screen.width/x4)),"7")) textFieldString += "7";
+		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/6.5f),(Screen.height/x3),(Screen.width/x4)),"8")) textFieldString += "8";
+		if (GUI.Button (new Rect ((Screen.height/1.55f),(Screen.width/6.5f),(Screen.height/x3),(Screen.width/x4)),"9")) textFieldString += "9";
+		if (GUI.Button (new Rect ((Screen.height/2.3f),(Screen.width/4.5f),(Screen.height/x3),(Screen.width/x4)),".")) textFieldString += ".";
+		if (GUI.Button (new Rect ((Screen.height/1.85f),(Screen.width/4.5f),(Screen.height/x3),(Screen.width/x4)),"0")) textFieldString += "0";
 		// Del removes one character and does nothing on an empty field, where Substring would
 		// throw.
 		if (GUI.Button (new Rect ((Screen.height/1.55f),(Screen.width/4.5f),(Screen.height/x3),(Screen.width/x4)),"Del") && textFieldString.Length > 0) textFieldString = textFieldString.Substring(0, textFieldString.Length - 1);
