@@ -24,7 +24,7 @@ public class Audioo : MonoBehaviour {
                             {
                                 // The ray goes through the centre of the screen, so the target is
                                 // whatever the camera faces.
-                                Ray ray1 = cmr.ViewportPointToRay(new Vector3((float)0.5, (float)0.5, 0));
+                                Ray ray1 = cmr.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
                                 var hit1 = new RaycastHit();
                                 if (Physics.Raycast(ray1, out hit1))
                                     {
@@ -46,6 +46,6 @@ public class Audioo : MonoBehaviour {
         GUI.skin = (GUISkin)Resources.Load("GUISkin");
         // Sizes scale with screen height. At 1080 px the field sits at 43,216 and is 135 wide and
         // 90 tall.
-        textFieldString = GUI.TextField(new Rect(((float)(Screen.height / 25)), ((float)(Screen.height / 5)), ((float)(Screen.height / 8)), ((float)(Screen.height / 12))), textFieldString);
+        textFieldString = GUI.TextField(new Rect(Screen.height / 25, Screen.height / 5, Screen.height / 8, Screen.height / 12), textFieldString);
     }
 }

@@ -68,13 +68,13 @@ public class ColorSun : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = (GUISkin)Resources.Load("GUISkin");
-		GUI.Label(new Rect((float)(Screen.height / 27), (float)(Screen.width / 8), (float)Screen.height / x3, (float)Screen.width / x4), "Red");
-		GUI.Label(new Rect((float)(Screen.height / 27), (float)Screen.width / 5.5f, (float)Screen.height / x3, (float)Screen.width / x4), "Green");
-		GUI.Label(new Rect((float)(Screen.height / 27), (float)Screen.width / 4.2f, (float)Screen.height / x3, (float)Screen.width / x4), "Blue");
+		GUI.Label(new Rect(Screen.height / 27, Screen.width / 8, Screen.height / x3, Screen.width / x4), "Red");
+		GUI.Label(new Rect(Screen.height / 27, Screen.width / 5.5f, Screen.height / x3, Screen.width / x4), "Green");
+		GUI.Label(new Rect(Screen.height / 27, Screen.width / 4.2f, Screen.height / x3, Screen.width / x4), "Blue");
 		// Each slider returns the clamped 0 to 1 value, which stays stored until the next touch
 		// applies it.
-		Red = GUI.HorizontalSlider(new Rect((float)Screen.height / x, (float)Screen.width / 7.5f, (float)Screen.height / x3, (float)Screen.width / x4), Red, 0f, 1f);
-		Green = GUI.HorizontalSlider(new Rect((float)Screen.height / x, (float)Screen.width / 5.2f, (float)Screen.height / x3, (float)Screen.width / x4), Green, 0f, 1f);
-		Blue = GUI.HorizontalSlider(new Rect((float)Screen.height / x, (float)(Screen.width / 4), (float)Screen.height / x3, (float)Screen.width / x4), Blue, 0f, 1f);
+		Red = GUI.HorizontalSlider(new Rect(Screen.height / x, Screen.width / 7.5f, Screen.height / x3, Screen.width / x4), Red, 0f, 1f);
+		Green = GUI.HorizontalSlider(new Rect(Screen.height / x, Screen.width / 5.2f, Screen.height / x3, Screen.width / x4), Green, 0f, 1f);
+		Blue = GUI.HorizontalSlider(new Rect(Screen.height / x, Screen.width / 4, Screen.height / x3, Screen.width / x4), Blue, 0f, 1f);
 	}
 }

@@ -50,8 +50,8 @@ public class Intersity : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = (GUISkin)Resources.Load("GUISkin");
-		GUI.Label(new Rect((float)(Screen.height / 27), (float)(Screen.width / 8), (float)Screen.height / x3, (float)Screen.width / x4), Red.ToString());
+		GUI.Label(new Rect(Screen.height / 27, Screen.width / 8, Screen.height / x3, Screen.width / x4), Red.ToString());
 		// Range 0 to 8; the label above prints the raw float, for example "3.141593".
-		Red = GUI.HorizontalSlider(new Rect((float)Screen.height / x, (float)Screen.width / 7.5f, (float)Screen.height / x3, (float)Screen.width / x4), Red, 0f, 8f);
+		Red = GUI.HorizontalSlider(new Rect(Screen.height / x, Screen.width / 7.5f, Screen.height / x3, Screen.width / x4), Red, 0f, 8f);
 	}
 }

@@ -33,7 +33,7 @@ public class ObliqueNear : MonoBehaviour {
         Vector3 planeWorldPos = worldToCamera.MultiplyPoint(plane.position);
         Vector3 planeWorldNormal = worldToCamera.MultiplyVector(-Vector3.up); // we want the normal facing towards the ground
         planeWorldNormal.Normalize();
-        Vector4 plane4 = (Vector4)planeWorldNormal;
+        Vector4 plane4 = planeWorldNormal;
         // w makes the plane pass through plane.position, since Dot(n, p) + w = 0.
         plane4.w = -Vector3.Dot(planeWorldNormal, planeWorldPos);
         camera.projectionMatrix = CalculateObliqueMatrix(projection, plane4);

@@ -43,8 +43,8 @@ public class Translates : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = (GUISkin)Resources.Load("GUISkin");
-		x = GUI.TextField(new Rect((float)(Screen.height / 25), (float)(Screen.height / 5), (float)(Screen.height / 8), (float)(Screen.height / 12)), x);
-		if (GUI.Button(new Rect((float)(Screen.height / 6), (float)(Screen.height / 5), (float)(Screen.height / 12), (float)(Screen.height / 12)), "X"))
+		x = GUI.TextField(new Rect(Screen.height / 25, Screen.height / 5, Screen.height / 8, Screen.height / 12), x);
+		if (GUI.Button(new Rect(Screen.height / 6, Screen.height / 5, Screen.height / 12, Screen.height / 12), "X"))
 		{
 			// Only one of xx, yy, zz is meant to be true, so each keypad press edits a single
 			// field.
@@ -52,15 +52,15 @@ public class Translates : MonoBehaviour
 			yy = false;
 			zz = false;
 		}
-		y = GUI.TextField(new Rect((float)(Screen.height / 25), (float)Screen.height / 3.3f, (float)(Screen.height / 8), (float)(Screen.height / 12)), y);
-		if (GUI.Button(new Rect((float)(Screen.height / 6), (float)Screen.height / 3.3f, (float)(Screen.height / 12), (float)(Screen.height / 12)), "Y"))
+		y = GUI.TextField(new Rect(Screen.height / 25, Screen.height / 3.3f, Screen.height / 8, Screen.height / 12), y);
+		if (GUI.Button(new Rect(Screen.height / 6, Screen.height / 3.3f, Screen.height / 12, Screen.height / 12), "Y"))
 		{
 			xx = false;
 			yy = true;
 			zz = false;
 		}
-		z = GUI.TextField(new Rect((float)(Screen.height / 25), (float)Screen.height / 2.5f, (float)(Screen.height / 8), (float)(Screen.height / 12)), z);
-		if (GUI.Button(new Rect((float)(Screen.height / 6), (float)Screen.height / 2.5f, (float)(Screen.height / 12), (float)(Screen.height / 12)), "Z"))
+		z = GUI.TextField(new Rect(Screen.height / 25, Screen.height / 2.5f, Screen.height / 8, Screen.height / 12), z);
+		if (GUI.Button(new Rect(Screen.height / 6, Screen.height / 2.5f, Screen.height / 12, Screen.height / 12), "Z"))
 		{
 			xx = false;
 			yy = false;
@@ -68,7 +68,7 @@ public class Translates : MonoBehaviour
 		}
 		// Key "1" keeps a fixed size of height/12.5 by width/21, while the other keys use x3 and
 		// x4, so changing those fields leaves this key as it is.
-		if (GUI.Button(new Rect((float)Screen.height / 2.3f, (float)(Screen.width / 34), (float)Screen.height / 12.5f, (float)(Screen.width / 21)), "1"))
+		if (GUI.Button(new Rect(Screen.height / 2.3f, Screen.width / 34, Screen.height / 12.5f, Screen.width / 21), "1"))
 		{
 			if (xx)
 			{
@@ -83,7 +83,7 @@ public class Translates : MonoBehaviour
 				z = z + "1";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 1.85f, (float)(Screen.width / 34), (float)Screen.height / x3, (float)Screen.width / x4), "2"))
+		if (GUI.Button(new Rect(Screen.height / 1.85f, Screen.width / 34, Screen.height / x3, Screen.width / x4), "2"))
 		{
 			if (xx)
 			{
@@ -98,7 +98,7 @@ public class Translates : MonoBehaviour
 				z = z + "2";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 1.55f, (float)(Screen.width / 34), (float)Screen.height / x3, (float)Screen.width / x4), "3"))
+		if (GUI.Button(new Rect(Screen.height / 1.55f, Screen.width / 34, Screen.height / x3, Screen.width / x4), "3"))
 		{
 			if (xx)
 			{
@@ -113,7 +113,7 @@ public class Translates : MonoBehaviour
 				z = z + "3";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 2.3f, (float)(Screen.width / 11), (float)Screen.height / x3, (float)Screen.width / x4), "4"))
+		if (GUI.Button(new Rect(Screen.height / 2.3f, Screen.width / 11, Screen.height / x3, Screen.width / x4), "4"))
 		{
 			if (xx)
 			{
@@ -128,7 +128,7 @@ public class Translates : MonoBehaviour
 				z = z + "4";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 1.85f, (float)(Screen.width / 11), (float)Screen.height / x3, (float)Screen.width / x4), "5"))
+		if (GUI.Button(new Rect(Screen.height / 1.85f, Screen.width / 11, Screen.height / x3, Screen.width / x4), "5"))
 		{
 			if (xx)
 			{
@@ -143,7 +143,7 @@ public class Translates : MonoBehaviour
 				z = z + "5";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 1.55f, (float)(Screen.width / 11), (float)Screen.height / x3, (float)Screen.width / x4), "6"))
+		if (GUI.Button(new Rect(Screen.height / 1.55f, Screen.width / 11, Screen.height / x3, Screen.width / x4), "6"))
 		{
 			if (xx)
 			{
@@ -158,7 +158,7 @@ public class Translates : MonoBehaviour
 				z = z + "6";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 2.3f, (float)Screen.width / 6.5f, (float)Screen.height / x3, (float)Screen.width / x4), "7"))
+		if (GUI.Button(new Rect(Screen.height / 2.3f, Screen.width / 6.5f, Screen.height / x3, Screen.width / x4), "7"))
 		{
 			if (xx)
 			{
@@ -173,7 +173,7 @@ public class Translates : MonoBehaviour
 				z = z + "7";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 1.85f, (float)Screen.width / 6.5f, (float)Screen.height / x3, (float)Screen.width / x4), "8"))
+		if (GUI.Button(new Rect(Screen.height / 1.85f, Screen.width / 6.5f, Screen.height / x3, Screen.width / x4), "8"))
 		{
 			if (xx)
 			{
@@ -188,7 +188,7 @@ public class Translates : MonoBehaviour
 				z = z + "8";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 1.55f, (float)Screen.width / 6.5f, (float)Screen.height / x3, (float)Screen.width / x4), "9"))
+		if (GUI.Button(new Rect(Screen.height / 1.55f, Screen.width / 6.5f, Screen.height / x3, Screen.width / x4), "9"))
 		{
 			if (xx)
 			{
@@ -203,7 +203,7 @@ public class Translates : MonoBehaviour
 				z = z + "9";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 2.3f, (float)Screen.width / 4.5f, (float)Screen.height / x3, (float)Screen.width / x4), "."))
+		if (GUI.Button(new Rect(Screen.height / 2.3f, Screen.width / 4.5f, Screen.height / x3, Screen.width / x4), "."))
 		{
 			if (xx)
 			{
@@ -218,7 +218,7 @@ public class Translates : MonoBehaviour
 				z = z + ".";
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.height / 1.85f, (float)Screen.width / 4.5f, (float)Screen.height / x3, (float)Screen.width / x4), "0"))
+		if (GUI.Button(new Rect(Screen.height / 1.85f, Screen.width / 4.5f, Screen.height / x3, Screen.width / x4), "0"))
 		{
 			if (xx)
 			{
@@ -235,7 +235,7 @@ public class Translates : MonoBehaviour
 		}
 		// Every key before this one has already been drawn, so returning early when Del is not
 		// pressed skips only the delete handling.
-		if (!GUI.Button(new Rect((float)Screen.height / 1.55f, (float)Screen.width / 4.5f, (float)Screen.height / x3, (float)Screen.width / x4), "Del"))
+		if (!GUI.Button(new Rect(Screen.height / 1.55f, Screen.width / 4.5f, Screen.height / x3, Screen.width / x4), "Del"))
 		{
 			return;
 		}

@@ -28,8 +28,8 @@ public class Velosity : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		x = GUI.TextField(new Rect((float)(Screen.height / 25), (float)(Screen.height / 25), (float)(Screen.height / 8), (float)(Screen.height / 12)), x);
-		z = GUI.TextField(new Rect((float)(Screen.height / 25), (float)(Screen.height / 7), (float)(Screen.height / 8), (float)(Screen.height / 12)), z);
+		x = GUI.TextField(new Rect(Screen.height / 25, Screen.height / 25, Screen.height / 8, Screen.height / 12), x);
+		z = GUI.TextField(new Rect(Screen.height / 25, Screen.height / 7, Screen.height / 8, Screen.height / 12), z);
 	}
 
 	public virtual void Update()
@@ -54,7 +54,7 @@ public class Velosity : MonoBehaviour
 			if (!int.TryParse(x, out velocityX) || !int.TryParse(z, out velocityZ)) return;
 			// Y is forced to 0, which also cancels any vertical speed; hit.rigidbody must exist on
 			// the hit object.
-			hit.rigidbody.velocity = new Vector3((float)velocityX, 0f, (float)velocityZ);
+			hit.rigidbody.velocity = new Vector3(velocityX, 0f, velocityZ);
 			player.audio.Play();
 		}
 	}
