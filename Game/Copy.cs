@@ -15,11 +15,10 @@ public class Copy : MonoBehaviour
 
     public void Update()
     {
-        // All three objects are looked up by tag every frame. A missing tag gives null and fails
+        // Both objects are looked up by tag every frame. A missing tag gives null and fails
         // here.
         GUITexture guiTexture = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
         Camera camera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-        GameObject gameObject = GameObject.FindGameObjectWithTag("Player");
         if (Input.touchCount > 0)
         {
             UnityEngine.Touch touch = Input.touches[0];

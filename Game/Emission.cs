@@ -184,7 +184,6 @@ using System.Globalization;
 	public virtual void Update ()
 {
 	Camera camera=GameObject.FindGameObjectWithTag("MainCamera").camera;
-		GameObject player = GameObject.FindGameObjectWithTag("Player");
 if (Input.touchCount > 0)
 {
 	UnityEngine.Touch touch=Input.touches[0];

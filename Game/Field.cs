@@ -26,7 +26,6 @@ public class Field : MonoBehaviour
 	void Update () {
 	
 	GameObject generalFunction = GameObject.FindGameObjectWithTag("General_Function");
-	GameObject Player = GameObject.FindGameObjectWithTag("Player");
 	General_Function script = (General_Function)generalFunction.GetComponent("General_Function");
 
 	

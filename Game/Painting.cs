@@ -27,7 +27,6 @@ public class Painting : MonoBehaviour
     public void Update()
     {
         Camera camera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-        GameObject gameObject = GameObject.FindGameObjectWithTag("Player");
         if (Input.touchCount > 0)
         {
             UnityEngine.Touch touch = Input.touches[0];

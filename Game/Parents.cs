@@ -17,7 +17,6 @@ public virtual void Update ()
 {
 
 		Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-		GameObject selectObject = GameObject.FindGameObjectWithTag("Player");
 
 		
 		if(Input.touchCount>0)

@@ -23,7 +23,6 @@ public class Set : MonoBehaviour
 						// ShotGui must exist.
 						GUITexture elo = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
 						Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-						GameObject selectObject = GameObject.FindGameObjectWithTag("Player");
 			
 						
 						if(Input.touchCount>0)

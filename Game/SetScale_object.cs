@@ -121,7 +121,6 @@ public class SetScale_object : MonoBehaviour
 	/// fingers and later phases of that touch are ignored.
 	/// </summary>
 	void Update () {
-		GameObject er = GameObject.FindGameObjectWithTag("Player");
 		GUITexture shotButton = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
 		
 		Camera cam = GameObject.FindGameObjectWithTag ("MainCamera").camera;

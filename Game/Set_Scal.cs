@@ -22,7 +22,6 @@ public class Set_Scal : MonoBehaviour
 						// last to run that frame wins.
 						GUITexture elo = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
 						Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-						GameObject selectObject = GameObject.FindGameObjectWithTag("Player");
 			
 						
 						if(Input.touchCount>0)

@@ -34,7 +34,6 @@ public virtual void Start ()
 		public virtual void Update () 
 {
 				Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-			 	GameObject selectObject = GameObject.FindGameObjectWithTag("Player");
 
 		
 

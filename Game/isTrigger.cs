@@ -18,7 +18,6 @@ public class isTrigger : MonoBehaviour
 	public virtual void Update()
 	{
 		Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		if (Input.touchCount <= 0)
 		{
 			return;
