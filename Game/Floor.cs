@@ -14,7 +14,7 @@ public class Floor : MonoBehaviour
     public float x2;
     public float x3 = 12.5f;
     public float x4 = 21;
-    private GameObject qwer = null;
+    private GameObject heldObject = null;
     private Vector2 cubePosition = Vector2.zero;
     private int one = 9;
     public void Start()
@@ -36,8 +36,8 @@ public class Floor : MonoBehaviour
                 RaycastHit hit;
                 if (Physics.Raycast(ray, out hit) && hit.transform.gameObject.tag == "Object")
                 {
-                    qwer = hit.transform.gameObject;
-                    Select_material selectMaterial = (Select_material)qwer.GetComponent("Select_material");
+                    heldObject = hit.transform.gameObject;
+                    Select_material selectMaterial = (Select_material)heldObject.GetComponent("Select_material");
                     selectMaterial.on = true;
                     // An empty name is passed on as-is if nothing was picked from the list.
                     selectMaterial.names = textFieldString;

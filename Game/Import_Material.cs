@@ -9,7 +9,7 @@ public class Import_Material : MonoBehaviour
 {
     public GUITexture knopka;
     public string textFieldString = string.Empty;
-    private GameObject qwer = null;
+    private GameObject heldObject = null;
     public void Start()
     {
     }
@@ -26,8 +26,8 @@ public class Import_Material : MonoBehaviour
                 RaycastHit hit;
                 if (Physics.Raycast(ray, out hit) && hit.transform.gameObject.tag == "Object")
                 {
-                    qwer = hit.transform.gameObject;
-                    Select_material selectMaterial = (Select_material)qwer.GetComponent("Select_material");
+                    heldObject = hit.transform.gameObject;
+                    Select_material selectMaterial = (Select_material)heldObject.GetComponent("Select_material");
                     selectMaterial.on = true;
                     // The text goes to url unchecked, so an empty or malformed address is handed
                     // on as entered.

@@ -37,10 +37,10 @@ public static int nomer = 1;
 				if(Physics.Raycast(ray,out hit) && hit.transform.gameObject.tag == "Object")
 				{
 					heldObject = hit.transform;
-					Material_save_ph componentOfString = (Material_save_ph)heldObject.GetComponent("Material_save_ph");
+					Material_save_ph materialSave = (Material_save_ph)heldObject.GetComponent("Material_save_ph");
 														// The object hit must carry Material_save_ph, or
 														// this line fails on a null component.
-														componentOfString.qwer=nomer;	
+														materialSave.qwer=nomer;	
 													selectObject.audio.Play();
 				}
 			}

@@ -14,7 +14,7 @@ public class Roads : MonoBehaviour
 						public float x2;
 					public float x3 = 12.5F;
 public float x4 = 21;
-	private GameObject  qwer;
+	private GameObject  heldObject;
 				
 Vector2 cubePosition = Vector2.zero;
 						
@@ -50,13 +50,13 @@ public virtual void Start ()
 									
 				if(Physics.Raycast(ray,out hit) && hit.transform.gameObject.tag == "Object")
 				{
-					qwer = hit.transform.gameObject;
+					heldObject = hit.transform.gameObject;
 					 // The object hit must carry Select_material; with nothing chosen yet, an
 					 // empty name is sent.
-					 Select_material componentOfString = (Select_material)qwer.GetComponent("Select_material");
-													componentOfString.on = true;
-													componentOfString.names = textFieldString;
-													componentOfString.url = null;
+					 Select_material selectMaterial = (Select_material)heldObject.GetComponent("Select_material");
+													selectMaterial.on = true;
+													selectMaterial.names = textFieldString;
+													selectMaterial.url = null;
 				
 				}
 			}

@@ -13,7 +13,7 @@ public string textFieldString = string.Empty ;
 						public float x2;
 					public float x3 = 12.5F;
 public float x4 = 21;
-	private GameObject  qwer;
+	private GameObject  heldObject;
 				
 Vector2 cubePosition = Vector2.zero;
 						
@@ -48,13 +48,13 @@ public virtual void Start ()
 									
 				if(Physics.Raycast(ray,out hit) && hit.transform.gameObject.tag == "Object")
 				{
-					qwer = hit.transform.gameObject;
+					heldObject = hit.transform.gameObject;
 					 // Setting on makes Select_material rebuild its material every frame from
 					 // names, Scale and xx, yy, zz.
-					 Select_material componentOfString = (Select_material)qwer.GetComponent("Select_material");
-													componentOfString.on = true;
-									 							componentOfString.names = textFieldString;;
-									 							componentOfString.url = null;
+					 Select_material selectMaterial = (Select_material)heldObject.GetComponent("Select_material");
+													selectMaterial.on = true;
+									 							selectMaterial.names = textFieldString;
+									 							selectMaterial.url = null;
 				}
 			}
 					

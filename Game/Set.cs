@@ -8,7 +8,6 @@ using System.Globalization;
 /// </summary>
 public class Set : MonoBehaviour 
 {
-				private	GameObject qwer;
 					
 					public float x3 = 12.5F;
     public float x4 = 21;
@@ -21,7 +20,7 @@ public class Set : MonoBehaviour
 		{
 						// The button is looked up by tag each frame, so exactly one object tagged
 						// ShotGui must exist.
-						GUITexture elo = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
+						GUITexture shotButton = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
 						Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
 			
 						
@@ -30,7 +29,7 @@ public class Set : MonoBehaviour
 						UnityEngine.Touch touch = Input.touches[0];
 						if (touch.phase == TouchPhase.Began)
 						{		
-						if  (elo.HitTest (touch.position))
+						if  (shotButton.HitTest (touch.position))
 						{
 						Ray ray = mainCamera.ViewportPointToRay (new Vector3 (0.5F, 0.5F, 0));
 					RaycastHit hit = new RaycastHit ();	
@@ -40,12 +39,12 @@ public class Set : MonoBehaviour
 						       // "." is the decimal point on any device; an empty string, a lone
 						       // "." or more than one "." sets nothing, and the input is kept either
 						       // way.
-						       float c;
-						       if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out c)) return;
-							Select_material componentOfString = (Select_material)hit.transform.GetComponent("Select_material");
+						       float scale;
+						       if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out scale)) return;
+							Select_material selectMaterial = (Select_material)hit.transform.GetComponent("Select_material");
 							// Only the scale is stored here; it shows on the object only while its
 							// Select_material has on set.
-							componentOfString.Scale = c;	
+							selectMaterial.Scale = scale;	
 						}
 						}
 						}

@@ -7,7 +7,6 @@ using System.Globalization;
 /// </summary>
 public class Set_Scal : MonoBehaviour 
 {
-				private	GameObject qwer;
 					
 					public float x3 = 12.5F;
     public float x4 = 21;
@@ -20,7 +19,7 @@ public class Set_Scal : MonoBehaviour
 		{
 						// If Set is also active, one tap makes both parse and write Scale, and the
 						// last to run that frame wins.
-						GUITexture elo = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
+						GUITexture shotButton = GameObject.FindGameObjectWithTag("ShotGui").guiTexture;
 						Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
 			
 						
@@ -29,7 +28,7 @@ public class Set_Scal : MonoBehaviour
 						UnityEngine.Touch touch = Input.touches[0];
 						if (touch.phase == TouchPhase.Began)
 						{		
-						if  (elo.HitTest (touch.position))
+						if  (shotButton.HitTest (touch.position))
 						{
 						Ray ray = mainCamera.ViewportPointToRay (new Vector3 (0.5F, 0.5F, 0));
 					RaycastHit hit = new RaycastHit ();	
@@ -38,10 +37,10 @@ public class Set_Scal : MonoBehaviour
 						{
 						       // Parsing happens only after a hit on a tagged object; "." is the
 						       // decimal point on any device, and an invalid entry sets nothing.
-						       float c;
-						       if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out c)) return;
-							Select_material componentOfString = (Select_material)hit.transform.GetComponent("Select_material");
-							componentOfString.Scale = c;	
+						       float scale;
+						       if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out scale)) return;
+							Select_material selectMaterial = (Select_material)hit.transform.GetComponent("Select_material");
+							selectMaterial.Scale = scale;	
 						}
 						}
 						}

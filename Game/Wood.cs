@@ -13,7 +13,7 @@ public class Wood : MonoBehaviour
 						public float x2;
 					public float x3 = 12.5F;
 public float x4 = 21;
-	private GameObject  qwer;
+	private GameObject  heldObject;
 				
 Vector2 cubePosition = Vector2.zero;
 						
@@ -49,13 +49,13 @@ public virtual void Start ()
 									
 				if(Physics.Raycast(ray,out hit) && hit.transform.gameObject.tag == "Object")
 				{
-					qwer = hit.transform.gameObject;
+					heldObject = hit.transform.gameObject;
 					 // The object hit must carry Select_material, or this line fails on a null
 					 // component.
-					 Select_material componentOfString = (Select_material)qwer.GetComponent("Select_material");
-													componentOfString.on = true;
-									 							componentOfString.names = textFieldString;
-									 							componentOfString.url = null;
+					 Select_material selectMaterial = (Select_material)heldObject.GetComponent("Select_material");
+													selectMaterial.on = true;
+									 							selectMaterial.names = textFieldString;
+									 							selectMaterial.url = null;
 
 				}
 			}
