@@ -29,10 +29,9 @@ public class Copy : MonoBehaviour
                 if (Physics.Raycast(ray, out hit) && hit.transform.gameObject.tag == "Object")
                 {
                     projectile = hit.transform.gameObject;
-                    GameObject gameObject2 = null;
                     // The clone takes spawn's position but this object's rotation, not the
                     // rotation of the source.
-                    gameObject2 = (GameObject)UnityEngine.Object.Instantiate(projectile, spawn.transform.position, transform.rotation);
+                    Instantiate(projectile, spawn.transform.position, transform.rotation);
                 }
             }
         }

@@ -25,7 +25,7 @@ public class Destro : MonoBehaviour
                 // Destroy only affects objects tagged "Object", so scenery and the player stay.
                 if (Physics.Raycast(ray, out hit) && hit.transform.gameObject.tag == "Object")
                 {
-                    UnityEngine.Object.Destroy(hit.transform.gameObject);
+                    Destroy(hit.transform.gameObject);
                 }
             }
         }

@@ -16,19 +16,15 @@ public class FireButton : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool A=true;
 		// Scan through all touches on the iPhone
 		NotificationCenter.DefaultCenter().PostNotification(this,"ActiveWeapon");
 		for (int i = 0; i < Input.touchCount; i++) 
 		{
-			UnityEngine.Touch t = Input.GetTouch(i);
-			
-	
-			UnityEngine.Touch aaa = Input.GetTouch(i);
+			UnityEngine.Touch touch = Input.GetTouch(i);
 			
 			// Rifle fires on every dragged-touch frame over the button; shotgun fires only when a
 			// touch begins.
-			if (RIFLEACTIVE == A && aaa.phase == TouchPhase.Moved && guiTexture.HitTest(aaa.position))
+			if (RIFLEACTIVE && touch.phase == TouchPhase.Moved && guiTexture.HitTest(touch.position))
 				{
 			
 				touchCount++;
@@ -37,7 +33,7 @@ public class FireButton : MonoBehaviour {
 				
 				}
 			// GUITexture.HitTest tells us if we hit it or not.
-			else	if(SHOTGUNACTIVE == A  && t.phase == TouchPhase.Began && guiTexture.HitTest(t.position)){
+			else	if(SHOTGUNACTIVE && touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position)){
 			
 				touchCount++;
 				
@@ -54,12 +50,11 @@ public class FireButton : MonoBehaviour {
 		}
 		
 		public void	ActiveWeapon(Notification notification){
-			bool	A=true;
 		// Swaps which flag is true; if neither is true, nothing changes.
-		if (RIFLEACTIVE == A){
+		if (RIFLEACTIVE){
 			SHOTGUNACTIVE	=	true;
 			RIFLEACTIVE	=	false;
-		}else if (SHOTGUNACTIVE == A){
+		}else if (SHOTGUNACTIVE){
 			RIFLEACTIVE	=	true;
 			SHOTGUNACTIVE	=	false;
 			

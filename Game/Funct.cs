@@ -112,8 +112,6 @@ public class Funct  : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual  void  OnGUI ()
     {
-        // Always true. It serves only as the comparison value in the FPS toggle below.
-        bool display = true;
         // The skin is reloaded from Resources on every GUI event. A GuiSkin asset must exist under
         // a Resources folder, or the cast yields null and the default skin is used.
         UnityEngine.GUI.skin = (UnityEngine.GUISkin)UnityEngine.Resources.Load("GuiSkin");
@@ -326,7 +324,7 @@ public class Funct  : UnityEngine.MonoBehaviour
                 if (FPSDISPLAY.on == false)
                     FPSDISPLAY.on = true;
                 else
-                    if (FPSDISPLAY.on == display)
+                    if (FPSDISPLAY.on)
                     FPSDISPLAY.on = false;
             //close
             UnityEngine.GUI.EndScrollView();

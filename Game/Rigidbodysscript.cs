@@ -11,7 +11,6 @@ public class Rigidbodysscript : MonoBehaviour
   /// "Object"-tagged hit.
   /// </summary>
   void  Update  (){
-    bool ddd = true;
     // The camera and player are looked up by tag every frame.
     Camera cam = GameObject.FindGameObjectWithTag("MainCamera").camera;
     GameObject playerGO = GameObject.FindGameObjectWithTag("Player") ;
@@ -27,16 +26,16 @@ public class Rigidbodysscript : MonoBehaviour
         {
           if(hit.transform.gameObject.tag == "Object")
           {
-            Rigidbody_Obj ddds = hit.transform.gameObject.GetComponent("Rigidbody_Obj") as Rigidbody_Obj;
-            if (ddds.on == false)
+            Rigidbody_Obj rigidbodyObj = hit.transform.gameObject.GetComponent("Rigidbody_Obj") as Rigidbody_Obj;
+            if (rigidbodyObj.on == false)
             {
-              ddds.on = true;
+              rigidbodyObj.on = true;
               // The sound plays only on pick-up, not on release.
               playerGO.audio.Play();
             }
-            else if (ddds.on == ddd)
+            else if (rigidbodyObj.on)
             {
-              ddds.on = false;
+              rigidbodyObj.on = false;
             }
           }
         }
