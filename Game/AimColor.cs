@@ -21,11 +21,11 @@ var cam = GameObject.FindGameObjectWithTag("MainCamera").camera;
 		
 // Ray through the centre of the view; if nothing is hit, the crosshair keeps its last colour, and
 // any other tag shows the neutral aim.
-var Ray = cam.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
-RaycastHit Enemy;
-if (Physics.Raycast(Ray, out Enemy))
-	if (Enemy.transform.gameObject.tag == "Object") ShowObjectAim ();
-	else if(Enemy.transform.gameObject.tag == "Enemy") ShowEnemyAim();
+var ray = cam.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
+RaycastHit hit;
+if (Physics.Raycast(ray, out hit))
+	if (hit.transform.gameObject.tag == "Object") ShowObjectAim ();
+	else if(hit.transform.gameObject.tag == "Enemy") ShowEnemyAim();
 	else ShowNeutralAim();
 	
 }

@@ -13,7 +13,7 @@ public class Audioo : MonoBehaviour {
         // Aiming at objects is handled only while Setincar.incar is false.
         if (!Setincar.incar)
             {
-                Camera cmr = GameObject.FindGameObjectWithTag("MainCamera").camera;
+                Camera mainCamera = GameObject.FindGameObjectWithTag("MainCamera").camera;
                 GameObject player = GameObject.FindGameObjectWithTag("Player");
                 if (Input.touchCount > 0)
                     {
@@ -24,16 +24,16 @@ public class Audioo : MonoBehaviour {
                             {
                                 // The ray goes through the centre of the screen, so the target is
                                 // whatever the camera faces.
-                                Ray ray1 = cmr.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
-                                var hit1 = new RaycastHit();
-                                if (Physics.Raycast(ray1, out hit1))
+                                Ray ray = mainCamera.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
+                                var hit = new RaycastHit();
+                                if (Physics.Raycast(ray, out hit))
                                     {
-                                        if (hit1.transform.gameObject.tag == "Object")
+                                        if (hit.transform.gameObject.tag == "Object")
                                             {
-                                                Audio_Obj textureString2 = (Audio_Obj)hit1.transform.gameObject.AddComponent("Audio_Obj");
+                                                Audio_Obj audioObj = (Audio_Obj)hit.transform.gameObject.AddComponent("Audio_Obj");
                                                 // This is set on the component just added, before its
                                                 // Start runs, and Start reads the name.
-                                                textureString2.textFieldString1 = textFieldString;
+                                                audioObj.textFieldString1 = textFieldString;
                                                 player.audio.Play();
                                             }
                                     }

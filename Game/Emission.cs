@@ -205,11 +205,11 @@ if (hit.transform.gameObject.tag == "ParticleSys")
 {
     // "." is the decimal point on any device. Empty or malformed text, such as after Del clears
     // a field, ends this Update before either value is written.
-    float xxx, xxxx;
-    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out xxx) ||
-        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out xxxx)) return;
-                hit.transform.particleEmitter.maxEmission = xxxx;
-                hit.transform.particleEmitter.minEmission = xxx;
+    float minEmission, maxEmission;
+    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out minEmission) ||
+        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out maxEmission)) return;
+                hit.transform.particleEmitter.maxEmission = maxEmission;
+                hit.transform.particleEmitter.minEmission = minEmission;
     }
      }
 		}}

@@ -196,11 +196,11 @@ if (hit.transform.gameObject.tag == "ParticleSys")
 {
     // "." is the decimal point on any device. On an empty or malformed string neither energy
     // value is written.
-    float xxx, xxxx;
-    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out xxx) ||
-        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out xxxx)) return;
-                hit.transform.particleEmitter.maxEnergy = xxxx;
-                hit.transform.particleEmitter.minEnergy = xxx;
+    float minEnergy, maxEnergy;
+    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out minEnergy) ||
+        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out maxEnergy)) return;
+                hit.transform.particleEmitter.maxEnergy = maxEnergy;
+                hit.transform.particleEmitter.minEnergy = minEnergy;
     }
      }
 		}}

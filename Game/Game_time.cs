@@ -21,10 +21,10 @@ public class Game_time : MonoBehaviour
 
     public void Update()
     {
-        GameObject gameObject = GameObject.FindGameObjectWithTag("General_Function");
+        GameObject generalFunctionObject = GameObject.FindGameObjectWithTag("General_Function");
         Camera camera = GameObject.FindGameObjectWithTag("MainCamera").camera;
-        GameObject gameObject2 = GameObject.FindGameObjectWithTag("Player");
-        General_Function generalFunction = (General_Function)gameObject.GetComponent("General_Function");
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
+        General_Function generalFunction = (General_Function)generalFunctionObject.GetComponent("General_Function");
         if (Input.touchCount > 0)
         {
             UnityEngine.Touch touch = Input.touches[0];
@@ -36,7 +36,7 @@ public class Game_time : MonoBehaviour
                 if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out game_time)) return;
                 generalFunction.Game_time = game_time;
                 // The sound plays only after the parse and the assignment succeed.
-                gameObject2.audio.Play();
+                player.audio.Play();
             }
         }
     }

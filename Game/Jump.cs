@@ -19,27 +19,27 @@ public class Jump : MonoBehaviour {
 	public virtual void  Update () 
 	{
 		Camera mycam = GameObject.FindGameObjectWithTag("MainCamera").camera;
-		GameObject play = GameObject.FindGameObjectWithTag("Player");
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		
 		if (Input.touchCount > 0)
 		{
-			UnityEngine.Touch touchers = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			// Only the first touch, and only on the frame it starts, so holding a finger on knopka
 			// applies the value once.
-			if (touchers.phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
-				if(knopka.HitTest(touchers.position))
+				if(knopka.HitTest(touch.position))
 				 {
 					 // Invariant culture makes "." the decimal separator, matching the keypad's
 					 // "." key. An empty or non-numeric field sets nothing, and the
 					 // assignment below is skipped.
-					 float speedd;
-					 if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out speedd)) return;
+					 float jumpSpeed;
+					 if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out jumpSpeed)) return;
 				 	 // The component is looked up by its type name each tap, so a player without
 				 	 // FirstPersonControl gives null here.
-				 	 FirstPersonControl SJCC = (FirstPersonControl)play.GetComponent("FirstPersonControl");
-				 	 SJCC.jumpSpeed = speedd;
-					 play.audio.Play();
+				 	 FirstPersonControl firstPersonControl = (FirstPersonControl)player.GetComponent("FirstPersonControl");
+				 	 firstPersonControl.jumpSpeed = jumpSpeed;
+					 player.audio.Play();
 					}
 			}
 		}

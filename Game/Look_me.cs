@@ -15,19 +15,19 @@ public class Look_me : MonoBehaviour
 	/// </summary>
 	void Update () {
 		Camera c = GameObject.FindGameObjectWithTag ("MainCamera").camera;
-        GameObject obj2 = GameObject.FindGameObjectWithTag("Player");
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
 		
 		if (Input.touchCount > 0) {
-			UnityEngine.Touch newWaypointTouch = Input.touches [0];
-				if (newWaypointTouch.phase == TouchPhase.Began && knopka.HitTest (newWaypointTouch.position)) {
+			UnityEngine.Touch touch = Input.touches [0];
+				if (touch.phase == TouchPhase.Began && knopka.HitTest (touch.position)) {
 				Ray r = c.ViewportPointToRay (new Vector3 (0.5F, 0.5F, 0));
 				RaycastHit hit;
 				if (Physics.Raycast (r, out hit)) {
 					if (hit.transform.gameObject.tag == "Object") {
 						// This assumes every object tagged "Object" has a transform_obj component.
-						transform_obj x = (transform_obj)hit.transform.GetComponent ("transform_obj");
-						x.look_me = true;
-                        obj2.audio.Play ();
+						transform_obj target = (transform_obj)hit.transform.GetComponent ("transform_obj");
+						target.look_me = true;
+                        player.audio.Play ();
 					}
 				}
 			}

@@ -33,15 +33,15 @@ public class MakeCrater : MonoBehaviour {
 	}
 		
 	/// <summary>
-	/// Same as Start but with depth qwe; ShootTerrain calls it just before Crater. The snapshot is
+	/// Same as Start but with the given depth; ShootTerrain calls it just before Crater. The snapshot is
 	/// taken only if none was taken yet, so it holds the heights from before the first crater.
 	/// </summary>
-	public void Shoot(float qwe) {
+	public void Shoot(float depth) {
 				
 		terrain = Terrain.activeTerrain.terrainData;
 		craterData = crater.GetPixels();
 		for (int i=0;i<craterData.Length;i++)
-			craterData[i].a = craterData[i].a * qwe;
+			craterData[i].a = craterData[i].a * depth;
 		if (heightmap == null) {
 		heightmap=new float[terrain.heightmapWidth*terrain.heightmapHeight];
 		float[,] terraindata  = terrain.GetHeights(0,0,terrain.heightmapWidth,terrain.heightmapHeight);

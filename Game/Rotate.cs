@@ -143,10 +143,10 @@ public class Rotate : MonoBehaviour
 	/// camera1's viewport centre, not from the touch point.
 	/// </summary>
 	void Update () {
-        GameObject obj2 = GameObject.FindGameObjectWithTag ("Player");
+        GameObject player = GameObject.FindGameObjectWithTag ("Player");
         if (Input.touchCount > 0) {
-			UnityEngine.Touch newWaypointTouch = Input.touches [0];
-			if (newWaypointTouch.phase == TouchPhase.Began && knopka.HitTest (newWaypointTouch.position)) {
+			UnityEngine.Touch touch = Input.touches [0];
+			if (touch.phase == TouchPhase.Began && knopka.HitTest (touch.position)) {
 				Ray r = camera1.ViewportPointToRay (new Vector3 (0.5F, 0.5F, 0));
 				RaycastHit hit;
 				if (Physics.Raycast (r, out hit)) {
@@ -168,7 +168,7 @@ public class Rotate : MonoBehaviour
 						target.rotate_speed = rotSpeed;
                         // The sound comes from the Player-tagged object and only plays after a
                         // rotation has been applied.
-                        obj2.audio.Play ();
+                        player.audio.Play ();
 					}
 				}
 			}

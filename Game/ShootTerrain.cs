@@ -29,9 +29,9 @@ public class ShootTerrain : MonoBehaviour {
 				if( Physics.Raycast( origin, out hit) ) 
 				{ 
 					if (hit.transform.gameObject.tag =="Terrain")
-					{	float	qwe;
-					if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out qwe)) return;
-					((MakeCrater)FindObjectOfType(typeof(MakeCrater))).Shoot(qwe);
+					{	float	depth;
+					if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out depth)) return;
+					((MakeCrater)FindObjectOfType(typeof(MakeCrater))).Shoot(depth);
 							((MakeCrater)FindObjectOfType(typeof(MakeCrater))).Crater(hit.point.x,hit.point.z);
 					}
 					

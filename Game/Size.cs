@@ -193,11 +193,11 @@ if (Input.touchCount > 0)
 if (hit.transform.gameObject.tag == "ParticleSys")
 {
     // "." is the decimal point on any device; empty or malformed text leaves both sizes unchanged.
-    float xxx, xxxx;
-    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out xxx) ||
-        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out xxxx)) return;
-                hit.transform.particleEmitter.maxSize = xxxx;
-                hit.transform.particleEmitter.minSize = xxx;
+    float minSize, maxSize;
+    if (!float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out minSize) ||
+        !float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out maxSize)) return;
+                hit.transform.particleEmitter.maxSize = maxSize;
+                hit.transform.particleEmitter.minSize = minSize;
     }
      }
 		}}

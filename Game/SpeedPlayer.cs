@@ -19,28 +19,28 @@ public class SpeedPlayer : MonoBehaviour {
 	public virtual void  Update () 
 	{
 		Camera mycam = GameObject.FindGameObjectWithTag("MainCamera").camera;
-		GameObject play = GameObject.FindGameObjectWithTag("Player");
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		
 		if (Input.touchCount > 0)
 		{
-			UnityEngine.Touch touchers = Input.touches[0];
+			UnityEngine.Touch touch = Input.touches[0];
 			// Reacts to the first touch only when it begins, so one tap applies the value once,
 			// however long it is held.
-			if (touchers.phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
-				if(knopka.HitTest(touchers.position))
+				if(knopka.HitTest(touch.position))
 				 {
 					 // Invariant culture reads "." as the decimal point, as the keypad produces.
 					 // Empty or malformed text changes no speed.
-					 float speedd;
-					 if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out speedd)) return;
-				 	 FirstPersonControl SJCC = (FirstPersonControl)play.GetComponent("FirstPersonControl");
+					 float speed;
+					 if (!float.TryParse(textFieldString, NumberStyles.Float, CultureInfo.InvariantCulture, out speed)) return;
+				 	 FirstPersonControl firstPersonControl = (FirstPersonControl)player.GetComponent("FirstPersonControl");
 				 	 // All three speeds get the same value, so movement is equally fast in every
 				 	 // direction.
-				 	 SJCC.forwardSpeed = speedd;
-					 SJCC.backwardSpeed = speedd;
-					 SJCC.sidestepSpeed = speedd;
-					 play.audio.Play();
+				 	 firstPersonControl.forwardSpeed = speed;
+					 firstPersonControl.backwardSpeed = speed;
+					 firstPersonControl.sidestepSpeed = speed;
+					 player.audio.Play();
 				 }
 			}
 		}
