@@ -147,25 +147,23 @@ public class ONOFF : MonoBehaviour
     int touchCount = Input.touchCount;
     // Every touch is checked, so the game button works as a second finger.
     for (int j = 0; j < touchCount; j++) {
-      UnityEngine.Touch first = Input.GetTouch(j);
-      if (first.phase == TouchPhase.Began && knopka_game.HitTest(first.position)) {
+      UnityEngine.Touch touch = Input.GetTouch(j);
+      if (touch.phase == TouchPhase.Began && knopka_game.HitTest(touch.position)) {
         // A GUITexture's transform position is in viewport units from 0 to 1, so y = 0.6 puts the
         // button on screen.
-        float pppper = 0.6f;
-        Vector3 pppposition = knopka_game.transform.position;
-        pppposition.y = pppper;
-        knopka_game.transform.position = pppposition;
+        Vector3 position = knopka_game.transform.position;
+        position.y = 0.6f;
+        knopka_game.transform.position = position;
         knopka_smena_sc.enabled = false;
       }
     }
     int Count = Input.touchCount;
     for (int u = 0; u < Count; u++) {
-      UnityEngine.Touch tyt = Input.GetTouch(u);
-      if (tyt.phase == TouchPhase.Began && funButton.HitTest(tyt.position)) {
-        float wqw = 0.6f;
-        Vector3 posit = funButton.transform.position;
-        posit.y = wqw;
-        funButton.transform.position = posit;
+      UnityEngine.Touch touch = Input.GetTouch(u);
+      if (touch.phase == TouchPhase.Began && funButton.HitTest(touch.position)) {
+        Vector3 position = funButton.transform.position;
+        position.y = 0.6f;
+        funButton.transform.position = position;
       }
     }
   }

@@ -37,29 +37,23 @@ public class Setincar : MonoBehaviour
 
     // GUITexture positions are in 0–1 viewport units, so y = 5 keeps a button off screen. All
     // driving buttons start hidden.
-    int knopkaVelX = 5;
     Vector3 position = enterButton.transform.position;
-    position.y = knopkaVelX;
+    position.y = 5;
     enterButton.transform.position = position;
-    knopkaVelX = 5;
     Vector3 positionexit = exitButton.transform.position;
-    positionexit.y = knopkaVelX;
+    positionexit.y = 5;
     exitButton.transform.position = positionexit;
-    int accVelX = 5;
     Vector3 posacc = accelerateButton.transform.position;
-    posacc.y = accVelX;
+    posacc.y = 5;
     accelerateButton.transform.position = posacc;
-    int brkVelX = 5;
     Vector3 posbrk = brakeButton.transform.position;
-    posbrk.y = brkVelX;
+    posbrk.y = 5;
     brakeButton.transform.position = posbrk;
-    int whlVelX = 5;
     Vector3 poswhl = wheelLeftButton.transform.position;
-    poswhl.y = whlVelX;
+    poswhl.y = 5;
     wheelLeftButton.transform.position = poswhl;
-    int whl2VelX = 5;
     Vector3 poswhl2 = wheelRightButton.transform.position;
-    poswhl2.y = whl2VelX;
+    poswhl2.y = 5;
     wheelRightButton.transform.position = poswhl2;
     carCamera.active = false;
   }
@@ -70,10 +64,9 @@ public class Setincar : MonoBehaviour
   /// </summary>
   void OnTriggerStay(Collider other){
     if(other.tag == "Player" ){
-      float scaryy = 0.5f;
-      Vector3 oposition = enterButton.transform.position;
-      oposition.y = scaryy;
-      enterButton.transform.position = oposition;
+      Vector3 position = enterButton.transform.position;
+      position.y = 0.5f;
+      enterButton.transform.position = position;
       if(Input.GetKeyDown (KeyCode.F))
       {
         Player1.SetActiveRecursively(false);
@@ -88,9 +81,8 @@ public class Setincar : MonoBehaviour
   /// Any collider leaving hides the enter button, not just the player.
   /// </summary>
   void OnTriggerExit(Collider other){
-    int knopkaVelX = 5;
     Vector3 position = enterButton.transform.position;
-    position.y = knopkaVelX;
+    position.y = 5;
     enterButton.transform.position = position;
   }
 
@@ -107,52 +99,42 @@ public class Setincar : MonoBehaviour
         ONOFF.Carr = true;
 
         // The dual, Functions, ShotGui and Smena groups are pushed off screen with y = 5.
-        int j2var = 5;
-        Vector3 j2position = dual.transform.position;
-        j2position.y = j2var;
-        dual.transform.position = j2position;
-        j2var = 5;
-        Vector3 j2poposition = funObject.transform.position;
-        j2poposition.y = j2var;
-        funObject.transform.position = j2poposition;
-        j2var = 5;
-        Vector3 position = Shoot.transform.position;
-        position.y = j2var;
-        Shoot.transform.position = position;
-        j2var = 5;
-        Vector3 position1 = Smena.transform.position;
-        position1.y = j2var;
-        Smena.transform.position = position1;
+        Vector3 dualPosition = dual.transform.position;
+        dualPosition.y = 5;
+        dual.transform.position = dualPosition;
+        Vector3 funPosition = funObject.transform.position;
+        funPosition.y = 5;
+        funObject.transform.position = funPosition;
+        Vector3 shootPosition = Shoot.transform.position;
+        shootPosition.y = 5;
+        Shoot.transform.position = shootPosition;
+        Vector3 smenaPosition = Smena.transform.position;
+        smenaPosition.y = 5;
+        Smena.transform.position = smenaPosition;
 
         // Deactivates the player and all its children; the exit path reactivates them.
         Player1.SetActiveRecursively(false);
 
-        float j3var = 5;
-        Vector3 j3position = enterButton.transform.position;
-        j3position.y = j3var;
-        enterButton.transform.position = j3position;
-        j3var = 0.5f;
-        Vector3 j3position2 = exitButton.transform.position;
-        j3position2.y = j3var;
-        exitButton.transform.position = j3position2;
+        Vector3 enterPosition = enterButton.transform.position;
+        enterPosition.y = 5;
+        enterButton.transform.position = enterPosition;
+        Vector3 exitPosition = exitButton.transform.position;
+        exitPosition.y = 0.5f;
+        exitButton.transform.position = exitPosition;
 
-        float knopkaVelX = 0.5f;
-        Vector3 position7 = accelerateButton.transform.position;
-        position7.y = knopkaVelX;
-        accelerateButton.transform.position = position7;
+        Vector3 acceleratePosition = accelerateButton.transform.position;
+        acceleratePosition.y = 0.5f;
+        accelerateButton.transform.position = acceleratePosition;
         carCamera.active = true;
-        knopkaVelX = 0.5f;
-        Vector3 position8 = brakeButton.transform.position;
-        position8.y = knopkaVelX;
-        brakeButton.transform.position = position8;
-        knopkaVelX = 0.5f;
-        Vector3 position9 = wheelLeftButton.transform.position;
-        position9.y = knopkaVelX;
-        wheelLeftButton.transform.position = position9;
-        knopkaVelX = 0.5f;
-        Vector3 position10 = wheelRightButton.transform.position;
-        position10.y = knopkaVelX;
-        wheelRightButton.transform.position = position10;
+        Vector3 brakePosition = brakeButton.transform.position;
+        brakePosition.y = 0.5f;
+        brakeButton.transform.position = brakePosition;
+        Vector3 wheelLeftPosition = wheelLeftButton.transform.position;
+        wheelLeftPosition.y = 0.5f;
+        wheelLeftButton.transform.position = wheelLeftPosition;
+        Vector3 wheelRightPosition = wheelRightButton.transform.position;
+        wheelRightPosition.y = 0.5f;
+        wheelRightButton.transform.position = wheelRightPosition;
 
         // canExit stays false until the coroutine ends, so the tap that entered cannot also hit
         // the exit button just shown.
@@ -166,49 +148,40 @@ public class Setincar : MonoBehaviour
          incar = false;
          ONOFF.Carr = false;
          // The groups return to fixed y values, not to wherever they were before entering.
-         float j1var = 0;
-         Vector3 j1position = dual.transform.position;
-         j1position.y = j1var;
-         dual.transform.position = j1position;
-         j1var = 14.17716f;
-         Vector3 j1poposition = funObject.transform.position;
-         j1poposition.y = j1var;
-         funObject.transform.position = j1poposition;
-         j1var = 0.5f;
-         Vector3 position2 = Shoot.transform.position;
-         position2.y = j1var;
-         Shoot.transform.position = position2;
-         j1var = 0.5f;
-         Vector3 position3 = Smena.transform.position;
-         position3.y = j1var;
-         Smena.transform.position = position3;
+         Vector3 dualPosition = dual.transform.position;
+         dualPosition.y = 0;
+         dual.transform.position = dualPosition;
+         Vector3 funPosition = funObject.transform.position;
+         funPosition.y = 14.17716f;
+         funObject.transform.position = funPosition;
+         Vector3 shootPosition = Shoot.transform.position;
+         shootPosition.y = 0.5f;
+         Shoot.transform.position = shootPosition;
+         Vector3 smenaPosition = Smena.transform.position;
+         smenaPosition.y = 0.5f;
+         Smena.transform.position = smenaPosition;
          Player1.SetActiveRecursively(true);
          // The player reappears at this trigger object's position.
          Player1.transform.position = transform.position;
-         int knopkaitVelX2 = 5;
-         Vector3 position12 = exitButton.transform.position;
-         position12.y = knopkaitVelX2;
-         exitButton.transform.position = position12;
-         knopkaitVelX2 = 5;
-         Vector3 position13 = accelerateButton.transform.position;
-         position13.y = knopkaitVelX2;
-         accelerateButton.transform.position = position13;
+         Vector3 exitPosition = exitButton.transform.position;
+         exitPosition.y = 5;
+         exitButton.transform.position = exitPosition;
+         Vector3 acceleratePosition = accelerateButton.transform.position;
+         acceleratePosition.y = 5;
+         accelerateButton.transform.position = acceleratePosition;
          carCamera.active = false;
 
-         knopkaitVelX2 = 5;
-         Vector3 position14 = brakeButton.transform.position;
-         position14.y = knopkaitVelX2;
-         brakeButton.transform.position = position14;
+         Vector3 brakePosition = brakeButton.transform.position;
+         brakePosition.y = 5;
+         brakeButton.transform.position = brakePosition;
 
-         knopkaitVelX2 = 5;
-         Vector3 position15 = wheelLeftButton.transform.position;
-         position15.y = knopkaitVelX2;
-         wheelLeftButton.transform.position = position15;
+         Vector3 wheelLeftPosition = wheelLeftButton.transform.position;
+         wheelLeftPosition.y = 5;
+         wheelLeftButton.transform.position = wheelLeftPosition;
 
-         knopkaitVelX2 = 5;
-         Vector3 position16 = wheelRightButton.transform.position;
-         position16.y = knopkaitVelX2;
-         wheelRightButton.transform.position = position16;
+         Vector3 wheelRightPosition = wheelRightButton.transform.position;
+         wheelRightPosition.y = 5;
+         wheelRightButton.transform.position = wheelRightPosition;
 
          carObject.GetComponent<VehicleBehaviourScript>().oncar = false;
          // Cleared so that exiting again needs a new entry and a new 0.5 s wait.
