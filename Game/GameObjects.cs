@@ -95,9 +95,9 @@ public class GameObjects : MonoBehaviour
 			if (GUI.Button(new Rect(Screen.width/1.37f, Screen.height/2.85f, Screen.width/4, Screen.height/one), "Back"))
 			{
 				menu=false;
-				var hyi = Knopka.transform.position;
-				hyi.y = 0.5f;
-				var neznaemgdesleditzavssem = Knopka.transform.position = hyi;
+				var position = Knopka.transform.position;
+				position.y = 0.5f;
+				Knopka.transform.position = position;
 				Smena.enabled=true;
 				knopka_smena_sc.enabled=true;
 			}
@@ -139,22 +139,22 @@ public class GameObjects : MonoBehaviour
 			cubePosition = GUI.BeginScrollView (new Rect (Screen.width/1.9f, Screen.height/200, Screen.width/2.15f, Screen.height/3), cubePosition, new Rect (0, 0, 110, Cubes.Length*40));
 			for(int i = 0; i<Cubes.Length; i++)
 			{
-				var Object = Cubes[i];
-				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), Object.name.ToString()))
+				var prefab = Cubes[i];
+				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), prefab.name))
 				{
 					// Loads by the prefab's name rather than using the array entry, so a prefab
 					// with that exact name must sit in a Resources folder. If it is missing, Load
 					// returns null and the cast or Instantiate fails.
-					var objects =(GameObject)Instantiate(Resources.Load(Object.name.ToString()), spawn.position, Quaternion.identity);
+					var spawned =(GameObject)Instantiate(Resources.Load(prefab.name), spawn.position, Quaternion.identity);
 					// The added collider must be convex before the Rigidbody_Obj component can put
 					// physics on a MeshCollider, so the convex flag is set below.
-					objects.AddComponent(typeof(MeshCollider));
-					objects.tag= "Object";
-					objects.AddComponent(typeof(Rigidbody_Obj));
-					objects.AddComponent(typeof(Material_save_ph));
-					objects.AddComponent(typeof(Select_material));
-					objects.AddComponent(typeof(transform_obj));
-					((MeshCollider)objects.transform.GetComponent(typeof(MeshCollider))).convex = true;
+					spawned.AddComponent(typeof(MeshCollider));
+					spawned.tag= "Object";
+					spawned.AddComponent(typeof(Rigidbody_Obj));
+					spawned.AddComponent(typeof(Material_save_ph));
+					spawned.AddComponent(typeof(Select_material));
+					spawned.AddComponent(typeof(transform_obj));
+					((MeshCollider)spawned.transform.GetComponent(typeof(MeshCollider))).convex = true;
 				}
 			}
 			GUI.EndScrollView();
@@ -172,17 +172,17 @@ public class GameObjects : MonoBehaviour
 			cylinderPosition = GUI.BeginScrollView (new Rect (Screen.width/1.9f, Screen.height/200, Screen.width/2.15f, Screen.height/3), cylinderPosition, new Rect (0, 0, 110, Cylinders.Length*40));
 			for(int i = 0; i<Cylinders.Length; i++)
 			{
-				var Object = Cylinders[i];
-				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), Object.name.ToString()))
+				var prefab = Cylinders[i];
+				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), prefab.name))
 				{
-					var objects =(GameObject)Instantiate(Resources.Load(Object.name.ToString()), spawn.position, Quaternion.identity);
-					objects.AddComponent(typeof(MeshCollider));
-					objects.tag= "Object";
-					objects.AddComponent(typeof(Rigidbody_Obj));
-					objects.AddComponent(typeof(Material_save_ph));
-					objects.AddComponent(typeof(Select_material));
-					objects.AddComponent(typeof(transform_obj));
-					((MeshCollider)objects.transform.GetComponent(typeof(MeshCollider))).convex = true;
+					var spawned =(GameObject)Instantiate(Resources.Load(prefab.name), spawn.position, Quaternion.identity);
+					spawned.AddComponent(typeof(MeshCollider));
+					spawned.tag= "Object";
+					spawned.AddComponent(typeof(Rigidbody_Obj));
+					spawned.AddComponent(typeof(Material_save_ph));
+					spawned.AddComponent(typeof(Select_material));
+					spawned.AddComponent(typeof(transform_obj));
+					((MeshCollider)spawned.transform.GetComponent(typeof(MeshCollider))).convex = true;
 				}
 			}
 			GUI.EndScrollView();
@@ -198,14 +198,14 @@ public class GameObjects : MonoBehaviour
 			carPosition = GUI.BeginScrollView (new Rect (Screen.width/1.9f, Screen.height/200, Screen.width/2.15f, Screen.height/3), carPosition, new Rect (0, 0, 110, cars.Length*40));
 			for(int i = 0; i<cars.Length; i++)
 			{
-				var Object = cars[i];
-				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), Object.name.ToString()))
+				var prefab = cars[i];
+				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), prefab.name))
 				{
 					// The car root spawns at the origin and only its child "Car" moves to the
 					// spawn point. FindChild returns null if no child has that name, and the next
 					// line then throws.
-					var objects = (GameObject)Instantiate(Resources.Load(Object.name.ToString()), new Vector3(0, 0, 0), Quaternion.identity);
-					objects.transform.FindChild("Car").position= spawn.position;
+					var spawned = (GameObject)Instantiate(Resources.Load(prefab.name), Vector3.zero, Quaternion.identity);
+					spawned.transform.FindChild("Car").position= spawn.position;
 				}
 			}
 			GUI.EndScrollView();
@@ -221,10 +221,10 @@ public class GameObjects : MonoBehaviour
 			enemyPosition = GUI.BeginScrollView (new Rect (Screen.width/1.9f, Screen.height/200, Screen.width/2.15f, Screen.height/3), enemyPosition, new Rect (0, 0, 110, enemies.Length*40));
 			for(int i = 0; i<enemies.Length; i++)
 			{
-				var Object = enemies[i];
-				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), Object.name.ToString()))
+				var prefab = enemies[i];
+				if(GUI.Button(new Rect(0, 40*i, Screen.width/2.15f, Screen.height/one), prefab.name))
 				{
-					GameObject objects =(GameObject)Instantiate(Resources.Load(Object.name.ToString()), spawn.position, Quaternion.identity);
+					Instantiate(Resources.Load(prefab.name), spawn.position, Quaternion.identity);
 				}
 			}
 			GUI.EndScrollView();

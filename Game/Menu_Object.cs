@@ -25,19 +25,17 @@ public class Menu_Object : MonoBehaviour {
 			// alpha goes back to 0.5, even a touch that started somewhere else.
 			if(myTouch.phase == TouchPhase.Began && knopka.HitTest(myTouch.position))
 			{
-				var c = 0.1f;
-				var b = knopka.color;
-				var a = b.a = c;
-				knopka.color = b;
+				var pressed = knopka.color;
+				pressed.a = 0.1f;
+				knopka.color = pressed;
 				onoff = true;
 				control.enabled= false;
 			}
 			if (myTouch.phase == TouchPhase.Ended)
 			{
-				var q = 0.5f;
-				var w = knopka.color;
-				var e = w.a = q;
-				knopka.color = w;
+				var released = knopka.color;
+				released.a = 0.5f;
+				knopka.color = released;
 			}
 		}
 	}
@@ -73,44 +71,44 @@ public class Menu_Object : MonoBehaviour {
 			{
 					// Without the toggle, the spawned object has no Rigidbody and stays static.
 					// With it, a plain Rigidbody is added with default mass and gravity.
-					var objects7 = (GameObject)Instantiate(cube, spawn.transform.position, Quaternion.identity);
-					objects7.AddComponent(typeof(Rigidbody));
+					var spawned = (GameObject)Instantiate(cube, spawn.transform.position, Quaternion.identity);
+					spawned.AddComponent(typeof(Rigidbody));
 				}
 				else if(!rigidbody_toogle)
 		      
 
 			{
-					var objects8 = (GameObject)Instantiate(cube, spawn.transform.position, Quaternion.identity);
+					Instantiate(cube, spawn.transform.position, Quaternion.identity);
 				}
 			if(GUI.Button(new Rect(Screen.height/20 ,Screen.height/5 ,Screen.height/1 ,Screen.height/10), "Sphere"))
 				if(rigidbody_toogle)
 				{
-					var objects = (GameObject)Instantiate(sphere, spawn.transform.position, Quaternion.identity);
-					objects.AddComponent(typeof(Rigidbody));
+					var spawned = (GameObject)Instantiate(sphere, spawn.transform.position, Quaternion.identity);
+					spawned.AddComponent(typeof(Rigidbody));
 				}
 				else if(!rigidbody_toogle)
 				{
-					var objects1 = (GameObject)Instantiate(sphere, spawn.transform.position, Quaternion.identity);
+					Instantiate(sphere, spawn.transform.position, Quaternion.identity);
 				}
 			if(GUI.Button(new Rect(Screen.height/20 ,Screen.height/3 ,Screen.height/1 ,Screen.height/10), "Capsule"))
 				if(rigidbody_toogle)
 				{
-					var objects2 = (GameObject)Instantiate(capsule, spawn.transform.position, Quaternion.identity);
-					objects2.AddComponent(typeof(Rigidbody));
+					var spawned = (GameObject)Instantiate(capsule, spawn.transform.position, Quaternion.identity);
+					spawned.AddComponent(typeof(Rigidbody));
 				}
 				else if(!rigidbody_toogle)
 				{
-					var objects3 = (GameObject)Instantiate(capsule, spawn.transform.position, Quaternion.identity);
+					Instantiate(capsule, spawn.transform.position, Quaternion.identity);
 				}
 			if(GUI.Button(new Rect(Screen.height/20 ,Screen.height/2.15f ,Screen.height/1 ,Screen.height/10), "Cylinder"))
 				if(rigidbody_toogle)
 				{
-					var objects4 = (GameObject)Instantiate(cylinder, spawn.transform.position, Quaternion.identity);
-					objects4.AddComponent(typeof(Rigidbody));
+					var spawned = (GameObject)Instantiate(cylinder, spawn.transform.position, Quaternion.identity);
+					spawned.AddComponent(typeof(Rigidbody));
 				}
 				else if(!rigidbody_toogle)
 				{
-					var objects5 = (GameObject)Instantiate(cylinder, spawn.transform.position, Quaternion.identity);
+					Instantiate(cylinder, spawn.transform.position, Quaternion.identity);
 				}
 			if(GUI.Button(new Rect(Screen.height/0.9f, Screen.height/5, Screen.height/5, Screen.height/10), "Back"))
 				stan_obj = true;
