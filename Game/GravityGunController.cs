@@ -59,7 +59,7 @@ public class GravityGunController : MonoBehaviour
 			 mGrabbed = shoot_bool = false;
 		// Looked up every frame, so GunSwitchObject must carry a Smenagun component for the grab
 		// and release paths.
-		Smenagun script1 = (Smenagun)GunSwitchObject.GetComponent("Smenagun");
+		Smenagun gunSwitch = (Smenagun)GunSwitchObject.GetComponent("Smenagun");
 		if( mGrabbed && heldObject != null )
 		{
 				// Lerp with deltaTime * pullSpeed closes a fraction of the gap each frame. At 60
@@ -86,7 +86,7 @@ public class GravityGunController : MonoBehaviour
 	             mGrabbed = false;
                  gun.animation.Play("gravitygun_anim_2");
                  guion = false;
-				 script1.GunActive = 0;
+				 gunSwitch.GunActive = 0;
 	             lineRenderer.enabled = false;
 				 shoot_bool = false;
 				                 
@@ -120,7 +120,7 @@ public class GravityGunController : MonoBehaviour
 			   jostic1.active = false;
                gun.animation.Play("gravitygun_anim_2");
                  guion = false;
-				 script1.GunActive = 0;
+				 gunSwitch.GunActive = 0;
 	             lineRenderer.enabled = false;
 				 shoot_bool = false;
 				  heldObject.rigidbody.useGravity = true;
@@ -171,7 +171,7 @@ public class GravityGunController : MonoBehaviour
 						            mGrabbed1 = true;
 									jostic1.active = true;
 									guion = false;
-									script1.GunActive = 1;
+									gunSwitch.GunActive = 1;
 									shoot_bool = true;
 									lineRenderer.enabled = true;
 									// Gravity stays off while the object is held, so falling does
@@ -186,7 +186,7 @@ public class GravityGunController : MonoBehaviour
 						            mGrabbed1 = true;
 									jostic1.active = true;
 									guion = false;
-									script1.GunActive = 1;
+									gunSwitch.GunActive = 1;
 									shoot_bool = true;
 									lineRenderer.enabled = true;
 									heldObject.rigidbody.useGravity = false;
@@ -202,7 +202,7 @@ public class GravityGunController : MonoBehaviour
 						         jostic1.active = false;
 				                 gun.animation.Play("gravitygun_anim_2");
                                  guion = false;
-				                 script1.GunActive = 0;
+				                 gunSwitch.GunActive = 0;
 				                 shoot_bool = false;
 	                             lineRenderer.enabled = false;
                                  heldObject.rigidbody.useGravity = true;
@@ -231,7 +231,7 @@ public class GravityGunController : MonoBehaviour
 						            mGrabbed = true;
 						            mGrabbed1 = true;
 									guion = false;
-									script1.GunActive = 1;
+									gunSwitch.GunActive = 1;
 									shoot_bool = true;
 									lineRenderer.enabled = true;
 									heldObject.rigidbody.useGravity = false;
@@ -243,7 +243,7 @@ public class GravityGunController : MonoBehaviour
 						            mGrabbed = true;
 						            mGrabbed1 = true;
 									guion = false;
-									script1.GunActive = 1;
+									gunSwitch.GunActive = 1;
 									shoot_bool = true;
 									lineRenderer.enabled = true;
 									heldObject.rigidbody.useGravity = false;
@@ -257,7 +257,7 @@ public class GravityGunController : MonoBehaviour
 						         jostic1.active = false;
 				                 gun.animation.Play("gravitygun_anim_2");
                                  guion = false;
-				                 script1.GunActive = 0;
+				                 gunSwitch.GunActive = 0;
 				                 shoot_bool = false;
 	                             lineRenderer.enabled = false;
                                  heldObject.rigidbody.useGravity = true;

@@ -13,10 +13,8 @@ public class RandomsPoint : MonoBehaviour {
         yield return new WaitForSeconds(Random.Range(1, 5));
         Vector3 position = transform.position;
         // X and Z each shift by up to 10 units, and Y is left unchanged.
-        position.x = (position.x + Random.Range(-10f, 10f));
-        transform.position = position;
-        position = transform.position;
-        position.z = (position.z + Random.Range(-10f, 10f));
+        position.x = position.x + Random.Range(-10f, 10f);
+        position.z = position.z + Random.Range(-10f, 10f);
         transform.position = position;
         // Starting a new coroutine makes the wander repeat indefinitely.
         Rans();

@@ -23,15 +23,15 @@ public class Sel_mat_car : MonoBehaviour
 	 if (on){
 	// Assumes col is assigned and has a renderer; accessing material gives this renderer its own
 	// material copy.
-	Color red = col.renderer.material.color;
-	red.r = xx;
-	col.renderer.material.color = red;
-	Color ly = col.renderer.material.color;
-	ly.g = yy;
-	col.renderer.material.color = ly;
-	Color al = col.renderer.material.color;
-	al.b = zz;
-	col.renderer.material.color = al;
+	Color color = col.renderer.material.color;
+	color.r = xx;
+	col.renderer.material.color = color;
+	color = col.renderer.material.color;
+	color.g = yy;
+	col.renderer.material.color = color;
+	color = col.renderer.material.color;
+	color.b = zz;
+	col.renderer.material.color = color;
 	}	
 	}
 }

@@ -45,21 +45,18 @@ public class Select_material : MonoBehaviour
 				// down.
 				renderer.material.SetTextureScale ("_MainTex", new Vector2 (Scale, Scale));
 
-													float x  = xx;
 											// Each channel is written separately; alpha is left as
 											// the material's default.
 											Color mm = renderer.material.color;
-													mm.r = x;															
+													mm.r = xx;															
 													renderer.material.color = mm;
 
-													float y  = yy;
 											mm = renderer.material.color;
-													mm.g = y;															
+													mm.g = yy;															
 													renderer.material.color = mm;
 																			
-													float z  = zz;
 											mm = renderer.material.color;
-													mm.b = z;															
+													mm.b = zz;															
 													renderer.material.color = mm;
 							}
 				}

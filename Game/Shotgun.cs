@@ -141,8 +141,8 @@ public class Shotgun : MonoBehaviour
     {
         // GunActive 1 blocks weapon switching in Smenagun until the reload ends, after the wait
         // when the clip was empty.
-        Smenagun script1 = (Smenagun)key1.GetComponent("Smenagun");
-        script1.GunActive = 1;
+        Smenagun gunSwitch = (Smenagun)key1.GetComponent("Smenagun");
+        gunSwitch.GunActive = 1;
         animation.Play("reload");
         Debug.Log("We are reloading.");
         if (bulletsLeft == 0)
@@ -150,7 +150,7 @@ public class Shotgun : MonoBehaviour
             audio.PlayOneShot(reloadSound);
             yield return new WaitForSeconds(reloadTime);
         }
-        script1.GunActive = 0;
+        gunSwitch.GunActive = 0;
 
         // With no clips left, bulletsLeft stays at 0.
         if (clips > 0)

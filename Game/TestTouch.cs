@@ -38,18 +38,14 @@ public class TestTouch : MonoBehaviour {
 		Vector3 TchPos = Input.mousePosition;//В игре позиция касания
 		if(Options==Optionss.HeightAndWidth){
 		// Example: pointer x 300 with centerX 100 puts the inset's left edge at 200.
-		float a=(TchPos.x-centerX);
-		Rect pixelIns = GetComponent<GUITexture>().pixelInset;pixelIns.x = a;GetComponent<GUITexture>().pixelInset = pixelIns;}
+		Rect pixelIns = GetComponent<GUITexture>().pixelInset;pixelIns.x = TchPos.x-centerX;GetComponent<GUITexture>().pixelInset = pixelIns;}
 		// The y inset follows the pointer for every option.
-		float b=(TchPos.y-centerY);
-		Rect pixelInse = GetComponent<GUITexture>().pixelInset;pixelInse.y = b;GetComponent<GUITexture>().pixelInset = pixelInse;
+		Rect pixelInse = GetComponent<GUITexture>().pixelInset;pixelInse.y = TchPos.y-centerY;GetComponent<GUITexture>().pixelInset = pixelInse;
 		if(Options==Optionss.Height){
-		float z=(TchPos.x-centerX);
-		Rect pixelInset = GetComponent<GUITexture>().pixelInset;pixelInset.x = z;GetComponent<GUITexture>().pixelInset = pixelInset;
+		Rect pixelInset = GetComponent<GUITexture>().pixelInset;pixelInset.x = TchPos.x-centerX;GetComponent<GUITexture>().pixelInset = pixelInset;
 		}
 		if(Options==Optionss.Width){
-		float h=(TchPos.y-centerY);
-		Rect pixelInsetr = GetComponent<GUITexture>().pixelInset;pixelInsetr.y = h;GetComponent<GUITexture>().pixelInset = pixelInsetr;
+		Rect pixelInsetr = GetComponent<GUITexture>().pixelInset;pixelInsetr.y = TchPos.y-centerY;GetComponent<GUITexture>().pixelInset = pixelInsetr;
 		}
 	}
     }

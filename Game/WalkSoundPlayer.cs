@@ -12,11 +12,11 @@ public class WalkSoundPlayer : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator playsound ()  {
-		var controller = ((CharacterController)GetComponent(typeof(CharacterController)));
+		var controller = (CharacterController)GetComponent(typeof(CharacterController));
 		while(true) {
 			if (controller.isGrounded)
 			{
-				if (((controller.velocity.magnitude) > 0.3f))
+				if (controller.velocity.magnitude > 0.3f)
 				{
 					// Integer Random.Range excludes the maximum, so any index from 0 to Length - 1
 					// can be chosen.

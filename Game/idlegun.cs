@@ -13,12 +13,12 @@ public class idlegun : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator playsound ()  {
-		var controller = ((CharacterController)GetComponent(typeof(CharacterController)));
+		var controller = (CharacterController)GetComponent(typeof(CharacterController));
 		while(true) {
 			if (controller.isGrounded)
 			{
 				// Only grounded movement faster than 0.3 units per second counts as walking.
-				if (((controller.velocity.magnitude) > 0.3f))
+				if (controller.velocity.magnitude > 0.3f)
 				{
 					footstepObject.animation.Play("HS10_velosity");
 					// Waiting one step length keeps the animation from restarting every frame
