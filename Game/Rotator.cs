@@ -8,7 +8,7 @@ public class Rotator : MonoBehaviour {
 	
 	// Use this for initialization
 	public virtual void Awake ()  {
-		myTrans = base.transform;
+		myTrans = transform;
 	}
 	
 	// Update is called once per frame
