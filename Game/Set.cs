@@ -74,7 +74,7 @@ public class Set : MonoBehaviour
 			// length.
 			if (GUI.Button (new Rect (Screen.height/1.55F,Screen.width/4.5F, Screen.height/x3, Screen.width/x4), "Del") && textFieldString.Length > 0) textFieldString = textFieldString.Substring(0, textFieldString.Length-1); 
 			// The text field can also be typed into directly, so any text, not only keypad digits,
-			// may reach float.Parse.
+			// may reach the parse in Update.
 			textFieldString = GUI.TextField (new Rect (Screen.height/25, Screen.height/5, Screen.height/8, Screen.height/12), textFieldString);		
 		}
 		
